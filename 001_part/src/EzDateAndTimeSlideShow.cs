@@ -1,0 +1,124 @@
+using UnityEngine;
+using System;
+/// <summary>
+/// Shows one date and one time from the same result row per frame, stepping through the results
+/// with Next and previous.
+/// </summary>
+public class EzDateAndTimeSlideShow : MonoBehaviour 
+{
+	public TextAsset ddatabase;
+
+	public int columnDate;
+	public string columnTitleOne;
+	public string[] arrayOfDate;
+
+	public int columnTime;
+	public string columnTitleTwo;
+	public string[] arrayOfTime;
+
+	[System.Serializable]
+	public enum OperationType
+	{
+		All, Equals, Contains, Greater, GreaterThanOrEqual, LessThan, LessThanOrEqual, Between
+	};
+	public OperationType searchOperation;
+
+	private int currentIndex;
+	public int lowerIntPriKey;
+	public int upperIntPriKey;
+	public string stringPattern;
+	public int intKeyInTable;
+
+	private Rect dateRect;
+	private Rect TimeRect;
+
+	private Rect nextButtonRect;
+	private Rect textureNumberRect;
+	private Rect previousButtonRect;
+	void Start()
+	{
+		arrayOfDate = null;
+		arrayOfTime = null;
+
+		// Column numbers are turned into titles here because every lookup below searches by column
+		// title, not by index.
+		columnTitleOne = UniDDatabaseCs.GetColumnName (ddatabase, columnDate);
+		columnTitleTwo = UniDDatabaseCs.GetColumnName (ddatabase, columnTime);
+
+		dateRect = new Rect ( 250, 20, Screen.width, Screen.height);
+		TimeRect = new Rect ( 250, 50, Screen.width, Screen.height);
+		textureNumberRect = new Rect (700, 70, 100, 100);
+		previousButtonRect= new Rect (10, 10, 100, 50);
+		nextButtonRect= new Rect (700, 10, 100, 50);
+		currentIndex = 0;
+		// This runs once, so changing the search fields in the inspector during play has no effect
+		// until the scene restarts.
+		AllSearchOperations ();
+	}
+
+	void OnGUI()
+	{
+		// Only the date array's length drives clamping and the counter, so a time array longer
+		// than the date array never shows its extra rows.
+		if(arrayOfDate!=null || arrayOfTime!=null )
+		{
+			if(GUI.Button(nextButtonRect, "Next")){
+				currentIndex ++;
+			}
+			else if(GUI.Button(previousButtonRect, "previous")){
+				currentIndex --;
+			}
+
+			// A press moves the index one past either end, and this block pulls it back within the
+			// same frame before anything is drawn.
+			if(currentIndex >= 0)
+			{
+				if(currentIndex >= (arrayOfDate.Length - 1)){
+					currentIndex = arrayOfDate.Length - 1;
+				}
+				if(arrayOfDate!=null && currentIndex < arrayOfDate.Length){
+					GUI.Label(dateRect, "Date[" + currentIndex + "]=" +arrayOfDate[currentIndex]);
+				}
+				if(arrayOfTime!=null && currentIndex < arrayOfTime.Length){
+					GUI.Label(TimeRect, "Time[" + currentIndex + "]=" +arrayOfTime[currentIndex]);
+				}
+			}
+			else if(currentIndex >= (arrayOfDate.Length - 1)){
+				currentIndex = arrayOfDate.Length - 1;
+			}
+			else{
+				currentIndex = 0;
+			}
+			// The counter shows the last valid index rather than the count, so three results read
+			// as "2/2" on the last row.
+			GUI.Label(textureNumberRect, currentIndex.ToString()+ "/"+(arrayOfDate.Length - 1).ToString()); 
+		}
+	}
+	void AllSearchOperations()
+	{
+		// Branches compare the enum's name as a string, so renaming an enum member silently sends
+		// it to the single-key branch.
+		if(searchOperation.ToString() == "All")
+		{
+			arrayOfDate = UniDDatabaseCs.GetArrayOfDateInColumn (this.ddatabase, columnTitleOne);
+			arrayOfTime = UniDDatabaseCs.GetArrayOfTimeInColumn (this.ddatabase, columnTitleTwo);
+		}
+		else if(searchOperation.ToString() == "Contains")
+		{
+			arrayOfDate = UniDDatabaseCs.GetArrayOfDateInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern);
+			arrayOfTime = UniDDatabaseCs.GetArrayOfTimeInColumnByPattern(this.ddatabase, columnTitleTwo, searchOperation, stringPattern);
+		}
+		else if(searchOperation.ToString() == "Between")
+		{
+			arrayOfDate = UniDDatabaseCs.GetArrayOfDateInColumnByKey(this.ddatabase, columnTitleOne, searchOperation, lowerIntPriKey, upperIntPriKey);
+			arrayOfTime = UniDDatabaseCs.GetArrayOfTimeInColumnByKey(this.ddatabase, columnTitleTwo, searchOperation, lowerIntPriKey, upperIntPriKey);
+		}
+		else
+		{
+			// Equals, Greater, GreaterThanOrEqual, LessThan and LessThanOrEqual all end up here
+			// and compare against intKeyInTable alone.
+			arrayOfDate = UniDDatabaseCs.GetArrayOfDateInColumnByKey(this.ddatabase, columnTitleOne, searchOperation, intKeyInTable);
+			arrayOfTime = UniDDatabaseCs.GetArrayOfTimeInColumnByKey(this.ddatabase, columnTitleTwo, searchOperation, intKeyInTable);
+		}
+	}
+}

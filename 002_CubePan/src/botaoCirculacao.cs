@@ -1,0 +1,302 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Cycles the circulatory system through three button states: 2 applies x-ray and goes to 0, 0
+/// hides everything and goes to 1, 1 restores the normal materials and goes to 2. Each state draws
+/// its own button, so only one shows per frame.
+/// </summary>
+public class botaoCirculacao : MonoBehaviour {
+	
+
+	private int btnCirculacao;
+	public static int search;
+	public static int aguarde;
+	
+	public GameObject[] estados;
+	public Material mat;
+
+	public GameObject[] estados2;
+	public Material mat2;
+
+	public GameObject[] estados3;
+	public Material mat3;
+
+	public Material xrayart;
+	public Material xrayven;
+	public Material xray;
+	public string rotulo;
+	public string rotulobr;
+	public string rotuloen;
+	public string rotulosp;
+	public string rotulofr;
+	public string rotulojp;
+	
+	public GUISkin myskin;
+
+	public botaoCirculacao () 
+	{
+		// Starts in state 2, so the first press moves to x-ray, or asks the other systems to
+		// search when skin is in its state 2.
+		this.btnCirculacao = 2;
+		this.rotulobr = "Circulatório";
+		this.rotuloen = "Circulatory";
+	}
+	
+	public virtual void OnGUI () 
+	{
+		// The skin comes from botaoPele's static field; the instance field myskin is not read
+		// here.
+		GUI.skin = botaoPele.myskin;
+		if (idioma.cq == "br")
+		this.rotulo = this.rotulobr;
+		if (idioma.cq == "us")
+		this.rotulo = this.rotuloen;
+		if (idioma.cq == "sp")
+		this.rotulo = this.rotulosp;
+		if (idioma.cq == "jp")
+		this.rotulo = this.rotulojp;
+		if (idioma.cq == "fr")
+		this.rotulo = this.rotulofr;
+		// Set by circula while it restores materials across several frames.
+		if (botaoCirculacao.aguarde == 1)
+		GUI.TextArea(new Rect((((int)Screen.width) * 0.5f) + 10, (((int)Screen.height) * 0.5f) - 5, ((int)150), ((int)22)), "Aguarde | Wait");
+		if (onScreenControl.showControls == 1)
+		{
+			// The button is only drawn and tested when the state matches, so one click advances
+			// one state.
+			if (this.btnCirculacao == 0 && GUI.Button(new Rect(10 * onScreenControl.dsx, 280 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), " : " + this.rotulo))
+			{
+				// Tags are looked up again on each press, so objects added or removed since the
+				// last press are picked up.
+				this.estados = GameObject.FindGameObjectsWithTag("venoso");
+				this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
+				this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
+				int venIndex = 0;
+				GameObject[] venObjects = this.estados;
+				int venCount = venObjects.Length;
+				while (venIndex < venCount)
+				{
+				GameObject i = venObjects[venIndex]; venIndex++;
+				(i.GetComponent<Renderer>()).enabled = false;
+				}
+				int artIndex = 0;
+				GameObject[] artObjects = this.estados2;
+				int artCount = artObjects.Length;
+				while (artIndex < artCount)
+				{
+				GameObject i2 = artObjects[artIndex]; artIndex++;
+				(i2.GetComponent<Renderer>()).enabled = false;
+				}
+				int corIndex = 0;
+				GameObject[] corObjects = this.estados3;
+				int corCount = corObjects.Length;
+				while (corIndex < corCount)
+				{
+				GameObject i3 = corObjects[corIndex]; corIndex++;
+				(i3.GetComponent<Renderer>()).enabled = false;
+				}
+				// Colliders stay in whatever state they were in; only renderers are hidden.
+				this.btnCirculacao = 1;
+			}
+			if (this.btnCirculacao == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 280 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + this.rotulo))
+			{
+				 	// The restore runs over several frames; the state moves to 2 at once, before
+				 	// it finishes.
+				 	StartCoroutine( circula() );
+				this.btnCirculacao = 2;
+			}
+			if (this.btnCirculacao == 2 && GUI.Button(new Rect(10 * onScreenControl.dsx, 280 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), ":: " + this.rotulo))
+			{
+				// With skin in its state 2, no x-ray is applied here; the other systems get search
+				// flags instead, and this button stays in state 2.
+				if (botaoPele.btnPele == 2)
+				{
+					botaoPele.search = 1;
+					botaoMusculatura.search = 2;
+					botaoOssos.search = 1;
+					botaoGenitalUrinario.search = 1;
+					botaoRespiratorio.search = 1;
+					botaoNervoso.search = 1;
+					botaoDigestivo.search = 1;
+					botaoLinfatico.search = 1;
+				}
+				else
+				{
+					
+					this.estados = GameObject.FindGameObjectsWithTag("venoso");
+					this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
+					this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
+					int venIndex = 0;
+					GameObject[] venObjects = this.estados;
+					int venCount = venObjects.Length;
+					while (venIndex < venCount)
+					{
+						GameObject i4 = venObjects[venIndex]; venIndex++;
+						(i4.GetComponent<Renderer>()).material = this.xrayven;
+						(i4.GetComponent<Collider>()).enabled = false;
+					}
+					int artIndex = 0;
+					GameObject[] artObjects = this.estados2;
+					int artCount = artObjects.Length;
+					while (artIndex < artCount)
+					{
+						GameObject i5 = artObjects[artIndex]; artIndex++;
+						(i5.GetComponent<Renderer>()).material = this.xrayart;
+						(i5.GetComponent<Collider>()).enabled = false;
+					}
+					int corIndex = 0;
+					GameObject[] corObjects = this.estados3;
+					int corCount = corObjects.Length;
+					while (corIndex < corCount)
+					{
+						GameObject i6 = corObjects[corIndex]; corIndex++;
+						(i6.GetComponent<Renderer>()).material = this.xray;
+						(i6.GetComponent<Collider>()).enabled = false;
+					}
+					// Colliders are off in x-ray, so the x-rayed parts cannot be picked.
+					this.btnCirculacao = 0;
+				}
+			}
+		}
+		// search 1 puts the whole system in x-ray, then gives the one found target its normal
+		// material by tag. The flag is cleared once handled, so this runs a single frame.
+		if (botaoCirculacao.search == 1)
+		{
+			this.estados = GameObject.FindGameObjectsWithTag("venoso");
+			this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
+			this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
+			int venIndex = 0;
+			GameObject[] venObjects = this.estados;
+			int venCount = venObjects.Length;
+			while (venIndex < venCount)
+			{
+				GameObject i7 = venObjects[venIndex]; venIndex++;
+				(i7.GetComponent<Renderer>()).material = this.xrayven;
+				(i7.GetComponent<Collider>()).enabled = false;
+			}
+			int artIndex = 0;
+			GameObject[] artObjects = this.estados2;
+			int artCount = artObjects.Length;
+			while (artIndex < artCount)
+			{
+				GameObject i8 = artObjects[artIndex]; artIndex++;
+				(i8.GetComponent<Renderer>()).material = this.xrayart;
+				(i8.GetComponent<Collider>()).enabled = false;
+			}
+			int corIndex = 0;
+			GameObject[] corObjects = this.estados3;
+			int corCount = corObjects.Length;
+			while (corIndex < corCount)
+			{
+				// Heart objects get xrayart here, not xray as in the button path.
+				GameObject i9 = corObjects[corIndex]; corIndex++;
+				(i9.GetComponent<Renderer>()).material = this.xrayart;
+				(i9.GetComponent<Collider>()).enabled = false;
+			}
+			// searchV2.target is dereferenced only when realtag matches one of the three tags.
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(searchV2.realtag, "venoso"))
+			(searchV2.target.GetComponent<Renderer>()).material = this.mat;
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(searchV2.realtag, "arterial"))
+			(searchV2.target.GetComponent<Renderer>()).material = this.mat2;
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(searchV2.realtag, "coracao"))
+			(searchV2.target.GetComponent<Renderer>()).material = this.mat3;
+			botaoCirculacao.search = 0;
+			this.btnCirculacao = 0;
+		}
+		// search 2 hides renderers and colliders and puts the button in state 1, so the next press
+		// restores the system.
+		if (botaoCirculacao.search == 2)
+		{
+			this.estados = GameObject.FindGameObjectsWithTag("venoso");
+			this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
+			this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
+			int venIndex = 0;
+			GameObject[] venObjects = this.estados;
+			int venCount = venObjects.Length;
+			while (venIndex < venCount)
+			{
+				GameObject i10 = venObjects[venIndex]; venIndex++;
+				(i10.GetComponent<Renderer>()).enabled = false;
+				(i10.GetComponent<Collider>()).enabled = false;
+			}
+			int artIndex = 0;
+			GameObject[] artObjects = this.estados2;
+			int artCount = artObjects.Length;
+			while (artIndex < artCount)
+			{
+				GameObject i11 = artObjects[artIndex]; artIndex++;
+				(i11.GetComponent<Renderer>()).enabled = false;
+				(i11.GetComponent<Collider>()).enabled = false;
+			}
+			int corIndex = 0;
+			GameObject[] corObjects = this.estados3;
+			int corCount = corObjects.Length;
+			while (corIndex < corCount)
+			{
+				GameObject i12 = corObjects[corIndex]; corIndex++;
+				(i12.GetComponent<Renderer>()).enabled = false;
+				(i12.GetComponent<Collider>()).enabled = false;
+			}
+			botaoCirculacao.search = 0;
+			this.btnCirculacao = 1;
+		}
+		// Shows the tooltip beside the mouse; screen y is flipped because GUI y runs downward.
+		if (GUI.tooltip != string.Empty)
+		GUI.TextArea(new Rect(((Input.mousePosition).x) + 10, (((int)Screen.height) - ((Input.mousePosition).y)) - 5, ((int)210), ((int)22)), GUI.tooltip);
+	}
+	
+	/// <summary>
+	/// Heart, veins, then arteries, each set in its own frame with yield return null. The heart is
+	/// set again at the end. Reads the arrays filled by the last press, not fresh tag lookups.
+	/// </summary>
+	public virtual IEnumerator circula ()
+	{
+		botaoCirculacao.aguarde = 1;
+		int corIndex = 0;
+		GameObject[] corObjects = this.estados3;
+		int corCount = corObjects.Length;
+		while (corIndex < corCount)
+		{
+			GameObject i = corObjects[corIndex]; corIndex++;
+			(i.GetComponent<Renderer>()).material = this.mat3;
+			(i.GetComponent<Collider>()).enabled = true;
+			(i.GetComponent<Renderer>()).enabled = true;
+		}
+		yield return null;
+		int venIndex = 0;
+		GameObject[] venObjects = this.estados;
+		int venCount = venObjects.Length;
+		while (venIndex < venCount)
+		{
+			GameObject i2 = venObjects[venIndex]; venIndex++;
+			(i2.GetComponent<Renderer>()).material = this.mat;
+			(i2.GetComponent<Collider>()).enabled = true;
+			(i2.GetComponent<Renderer>()).enabled = true;
+		}
+		yield return null;
+		int artIndex = 0;
+		GameObject[] artObjects = this.estados2;
+		int artCount = artObjects.Length;
+		while (artIndex < artCount)
+		{
+			GameObject i3 = artObjects[artIndex]; artIndex++;
+			(i3.GetComponent<Renderer>()).material = this.mat2;
+			(i3.GetComponent<Collider>()).enabled = true;
+			(i3.GetComponent<Renderer>()).enabled = true;
+		}
+		yield return null;
+		int corFinalIndex = 0;
+		GameObject[] corFinalObjects = this.estados3;
+		int corFinalCount = corFinalObjects.Length;
+		while (corFinalIndex < corFinalCount)
+		{
+			GameObject i4 = corFinalObjects[corFinalIndex]; corFinalIndex++;
+			(i4.GetComponent<Renderer>()).material = this.mat3;
+			(i4.GetComponent<Collider>()).enabled = true;
+			(i4.GetComponent<Renderer>()).enabled = true;
+		}
+		// Cleared only when the coroutine runs to the end.
+		botaoCirculacao.aguarde = 0;
+	}
+}

@@ -1,0 +1,94 @@
+using UnityEngine;
+using Boo.Lang;
+
+/// <summary>
+/// Toggles colliders on the cross-section objects for the current language. corte is static, so
+/// every instance shares it.
+/// </summary>
+public class botaoCorte : MonoBehaviour {
+
+	public static int corte;
+	public Texture rotate0;
+	public Texture rotate1;
+	public Texture rotate2;
+	
+	public GameObject[] cortes;
+	
+	public virtual void OnGUI () 
+	{
+		if (botaoCorte.corte == 0)
+		{
+			// Placed 495 px from the right edge at fixed size, not scaled by dsx/dsy.
+			if (GUI.Button(new Rect(((int)Screen.width) - 495, 10, 30, 25), "0"))
+			{
+				botaoCorte.corte = 1;
+				// Only "br" and "us" have cut tags; with other languages the state flips but no
+				// objects change.
+				if (idioma.cq == "br")
+				this.show("br");
+				if (idioma.cq == "us")
+				this.show("us");
+			}
+		}
+		if (botaoCorte.corte == 1)
+		{
+			if (GUI.Button(new Rect(((int)Screen.width) - 495, 10, 30, 25), "1"))
+			{
+				botaoCorte.corte = 0;
+				if (idioma.cq == "br")
+				this.hide("br");
+				if (idioma.cq == "us")
+				this.hide("us");
+			}
+		}
+		// When skin leaves its state 2 while cuts are on, the colliders of the last found cuts are
+		// turned off and the state resets to 0.
+		if (botaoPele.btnPele != 2 && botaoCorte.corte != 0)
+		{
+			int index = 0;
+			GameObject[] items = this.cortes;
+			int count = items.Length;
+			while (index < count)
+			{
+				GameObject i = items[index]; index++;
+				(i.GetComponent<Collider>()).enabled = false;
+			}
+			botaoCorte.corte = 0;
+		}
+	}
+	
+	/// <summary>
+	/// For an unknown language, cortes keeps its previous array, so the last found set is toggled.
+	/// </summary>
+	public virtual void hide (object idioma2)
+	{
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "br"))
+		this.cortes = GameObject.FindGameObjectsWithTag("cortebr");
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "us"))
+		this.cortes = GameObject.FindGameObjectsWithTag("corteus");
+		int index = 0;
+		GameObject[] items = this.cortes;
+		int count = items.Length;
+		while (index < count)
+		{
+			GameObject i2 = items[index]; index++;
+			(i2.GetComponent<Collider>()).enabled = false;
+		}
+	}
+	
+	public virtual void show (object idioma2)
+	{
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "br"))
+		this.cortes = GameObject.FindGameObjectsWithTag("cortebr");
+		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "us"))
+		this.cortes = GameObject.FindGameObjectsWithTag("corteus");
+		int index = 0;
+		GameObject[] items = this.cortes;
+		int count = items.Length;
+		while (index < count)
+		{
+			GameObject i3 = items[index]; index++;
+			(i3.GetComponent<Collider>()).enabled = true;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class dontDestroy : MonoBehaviour
+{
+    /// <summary>
+    /// The object is marked to survive scene loads every frame, and is destroyed once scene index 3
+    /// is loaded.
+    /// </summary>
+    public override void Update() {
+        DontDestroyOnLoad(this.gameObject);
+        if (Application.loadedLevel == 3) {
+            Destroy(this.gameObject);
+        }
+    }
+
+    public override void Main()
+    {
+    }
+}

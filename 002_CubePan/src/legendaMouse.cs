@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class legendaMouse : MonoBehaviour
+{
+    public override void Update() {
+        // The text and its position are overwritten every frame, so the text set in Main shows
+        // only until the first Update.
+        this.GetComponent<GUIText>().text = "nada2";
+        var mousePos2 = Input.mousePosition;
+        // The caption follows the mouse in screen pixels.
+        this.GetComponent<GUIText>().pixelOffset = mousePos2;
+    }
+
+    public override void Main() {
+        this.GetComponent<GUIText>().text = "legenda";
+    }
+}

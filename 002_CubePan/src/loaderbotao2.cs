@@ -1,0 +1,152 @@
+using UnityEngine;
+using System.IO;
+using System;
+
+[Serializable]
+public class loaderbotao2 : MonoBehaviour
+{
+    public string stringToEdit;
+
+    public loaderbotao2() {
+        // The default prompt text fills the field until the user replaces it.
+        this.stringToEdit = "insira aqui seu n�mero de s�rie";
+    }
+
+    public override void OnGUI() {
+        // The field allows up to 200 characters. Only exact matches below unlock the viewer.
+        this.stringToEdit = GUI.TextArea(new Rect(10, 10, 200, 50), this.stringToEdit, 200);
+        if (GUI.Button(new Rect(10, 60, 50, 100), "entre")) {
+            // A relative path resolves against the process working directory, unlike the dataPath
+            // version in loaderbotao.
+            var sr = new StreamWriter("loader.bio");
+            sr.WriteLine(this.stringToEdit);
+            sr.Flush();
+            sr.Close();
+            // A match loads scene 1. Any other input leaves the screen as it is.
+            if (this.stringToEdit == "158-383-915") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "385-875-185") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "318-593-993") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "018-734-160") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "816-586-433") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "310-826-949") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "437-619-793") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "033-920-154") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "678-570-403") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "084-327-211") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "159-798-164") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "620-820-968") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "720-675-574") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "426-145-574") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "133-286-741") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "494-407-371") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "511-738-787") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "318-027-650") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "598-086-228") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "706-479-708") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "990-592-604") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "966-401-775") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "798-663-639") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "888-575-064") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "195-580-970") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "817-708-950") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "580-348-254") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "709-196-729") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "613-074-622") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "980-854-215") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "508-677-757") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "717-572-030") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "210-937-660") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "103-574-002") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "563-956-702") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "446-665-612") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "011-879-695") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "302-052-361") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "274-270-890") {
+                Application.LoadLevel(1);
+            }
+            if (this.stringToEdit == "996-826-392") {
+                Application.LoadLevel(1);
+            }
+        }
+    }
+
+    public override void Main()
+    {
+    }
+}
