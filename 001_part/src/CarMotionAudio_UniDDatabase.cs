@@ -414,9 +414,10 @@ public void Update () {
 	}//end update
 	
 	/// <summary>
-	/// Alternates the engine sources. On an even count it restarts the clip on
-	/// locomotionAudioSource while crossFadeAudioSource fades out, and on an odd count it does the
-	/// reverse; either way the count is then incremented. The even branch needs only
+	/// Alternates the engine sources. On an even count it starts the clip on crossFadeAudioSource
+	/// while locomotionAudioSource fades out, and on an odd count it restarts the clip on
+	/// locomotionAudioSource while crossFadeAudioSource fades out; either way the count is then
+	/// incremented. The even branch needs only
 	/// firstTimePlaying cleared, while the odd branch also needs firstCrossFadePlay, which Update
 	/// re-arms while the locomotion source is before the window.
 	/// </summary>
@@ -435,7 +436,7 @@ public void Update () {
 			
 				
 				
-					CrossFadeSameAudioClips(crossFadeAudioSource,locomotionAudioSource,currentAudioClip);
+					CrossFadeSameAudioClips(locomotionAudioSource,crossFadeAudioSource,currentAudioClip);
 
 					firstCrossFadePlay=false;
 
@@ -451,7 +452,7 @@ public void Update () {
 					
 						
 					
-							CrossFadeSameAudioClips(locomotionAudioSource,crossFadeAudioSource,currentAudioClip);
+							CrossFadeSameAudioClips(crossFadeAudioSource,locomotionAudioSource,currentAudioClip);
 							
 							firstCrossFadePlay=false;
 					  
@@ -492,10 +493,9 @@ public void Update () {
 				
 			}else{
 				 
-				// shiftGearEveryKmH times the stage never exceeds the speed, so the bracket is
-				// zero or negative and the clamp returns 1; 30 km/h gives stage 1 and 1 + (20 -
-				// 30) * 0.05 = 0.5, clamped to 1.
-				currentPitch  = 1.0f+(shiftGearEveryKmH*currentShiftStage-currentSpeed)* (pitchMultiplierIndex);
+				// Each gear rises again from 1 over the speed past its shift; 30 km/h gives stage
+				// 1 and 1 + (30 - 20) * 0.05 = 1.5.
+				currentPitch  = 1.0f+(currentSpeed-shiftGearEveryKmH*currentShiftStage)* (pitchMultiplierIndex);
 			
 				Debug.Log("currentPitch>"+currentPitch);
 				
@@ -697,7 +697,7 @@ public void Update () {
 			
 			crossfadeAudioSource.loop 	= false;
 			
-			crossFadeAudioSource.volume = 0.0f;
+			crossfadeAudioSource.volume = 0.0f;
 			
 			crossfadeAudioSource.Play();
 			

@@ -96,11 +96,11 @@ public class EzPrefabSlideShow : MonoBehaviour
 	{
 		if (arrayOfPrefab !=null && arrayOfGuiPostion !=null && arrayOfRotation !=null )
 			{	
-				// The tag and name are set afterwards on the prefab asset, not on the new
-				// instance, so each instance takes what was set on the previous call.
-				Instantiate(arrayOfPrefab[index], arrayOfGuiPostion[index], arrayOfRotation[index]);
-				arrayOfPrefab[index].tag = tagName;
-				arrayOfPrefab[index].transform.name = arrayOfGuiChessCubeName[index];
+				// The tag and name are set on the new instance, which Remove One then finds by its
+				// tag.
+				GameObject placed = (GameObject)Instantiate(arrayOfPrefab[index], arrayOfGuiPostion[index], arrayOfRotation[index]);
+				placed.tag = tagName;
+				placed.transform.name = arrayOfGuiChessCubeName[index];
 		}
 	}
 

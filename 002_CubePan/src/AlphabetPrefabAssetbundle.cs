@@ -7,7 +7,7 @@ public class AlphabetPrefabAssetbundle : MonoBehaviour
     /// <summary>
     /// Empty entry point, matching the other components.
     /// </summary>
-    public override void Main()
+    public void Main()
     {
     }
 }

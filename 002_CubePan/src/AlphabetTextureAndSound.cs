@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 /*
@@ -65,7 +66,7 @@ public class AlphabetTextureAndSound : MonoBehaviour
 
     private GameObject currentGameObject;
 
-    public override void Start()
+    public void Start()
     {
         // Column numbers are turned into names first, because the address lookup below searches by
         // column name.
@@ -82,9 +83,38 @@ public class AlphabetTextureAndSound : MonoBehaviour
         wwwAudio = new WWW[sizeOfDownload];
         this.wwwTexture = new WWW[sizeOfDownload];
         this.currentGameObject = this.gameObject;
+        StartCoroutine(Download());
+        textureRect = new Rect(150,0,Screen.width,Screen.height);
+        textureNumberRect = new Rect(700,70,200,100);
+        textureNameRect = new Rect(700,100,200,100);
+        AudioClipNameRect = new Rect(700,130,200,100);
+        previousButtonRect = new Rect(10,10,100,50);
+        nextButtonRect = new Rect(700,10,100,50);
+    }
+    /*DOWNLOADS EVERY ADDRESS, THEN RAISES BOTH FLAGS*/
+    public IEnumerator Download()
+    {
+        this.arrayOfTextures = new Texture2D[wwwTexture.Length];
+        this.arrayOfAudioClips = new AudioClip[wwwAudio.Length];
+        for(var i = 0; i < wwwTexture.Length; i++)
+        {
+            wwwTexture[i] = new WWW(this.arrayOfWwwTextureAddress[i]);
+            wwwAudio[i] = new WWW(this.arrayOfWwwAudioAddress[i]);
+        }
+        for(var i = 0; i < wwwTexture.Length; i++)
+        {
+            while(!wwwTexture[i].isDone || !wwwAudio[i].isDone)
+            {
+                yield return null;
+            }
+            this.arrayOfTextures[i] = wwwTexture[i].texture;
+            this.arrayOfAudioClips[i] = wwwAudio[i].GetAudioClip(false);
+        }
+        this.finishedTextureDownload = true;
+        this.finishedAudioClipDownload = true;
     }
     /*OPERATIONS THAT WE WANT*/
-    public override void WwwSearchOperations()
+    public void WwwSearchOperations()
     {
         // The enum is compared by its name, so renaming the "All" member changes this branch.
         if(this.searchOperation.ToString() == "All")
@@ -94,7 +124,7 @@ public class AlphabetTextureAndSound : MonoBehaviour
         }
     }
     /*ASPECT OF ON SECREEN USER INTERFACES*/
-    public override void OnGUI()
+    public void OnGUI()
     {
         // The interface appears only after both download flags are true.
         var areAllDownloadsComplete = true;
@@ -145,7 +175,7 @@ public class AlphabetTextureAndSound : MonoBehaviour
             }
         }
     }
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -109,9 +109,9 @@ public class OrbitCam : MonoBehaviour
             }
             else 
             {
-                // Assumes alvo and alvo2 are already assigned.
-                alvo.SendMessage("voltacor", 0);
-                alvo2.SendMessage("voltacor", 0);
+                // alvo and alvo2 are empty until the probe first hits a part.
+                if (alvo) alvo.SendMessage("voltacor", 0);
+                if (alvo2) alvo2.SendMessage("voltacor", 0);
                 legendav2.legenda2 = "";
             }
         }
@@ -177,13 +177,15 @@ public class OrbitCam : MonoBehaviour
     public void LateUpdate()
     {
         // When the hovered part changed, the previous one receives voltacor.
-        if (alvo != alvo2) { alvo2.SendMessage("voltacor", 0); };
+        if (alvo != alvo2 && alvo2) { alvo2.SendMessage("voltacor", 0); };
     }
     
+    void Awake () { Main (); }
+
     public void Main()
     {
         matselect = matselect2;
-        PanController.cv = "0";
+        CubePan.cv = "0";
     }
 
     /// <summary>
@@ -359,9 +361,11 @@ public class AgreementLabels : MonoBehaviour
 [Serializable]
 public class aguarde : MonoBehaviour
 {
+	void Awake () { Main (); }
+
 	public void Main()
 	{
-		// Loads the scene at build index 1 whenever Main is called.
+		// Loads the scene at build index 1 when the object wakes.
 		Application.LoadLevel(1);
 	}
 

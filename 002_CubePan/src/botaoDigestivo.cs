@@ -397,8 +397,10 @@ public class botaoDigestivo : MonoBehaviour {
 		
 	}
 	
+	void Awake () { Main (); }
+
 	/// <summary>
-	/// Not a Unity message in C#, so it only runs if something calls it. It reads mat5 from the
+	/// Runs once when the object wakes. It reads mat5 from the
 	/// first pancreas found, which fails when no object has that tag.
 	/// </summary>
 	public void Main(){

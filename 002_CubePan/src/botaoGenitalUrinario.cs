@@ -451,6 +451,8 @@ public class botaoGenitalUrinario : MonoBehaviour
 
     }
 
+    void Awake () { Main (); }
+
     /// <summary>
     /// Main stores each organ's starting material. Those materials are used later to undo x-ray.
     /// The bladder and vagina are not looked up here, so mat5 and mat7 keep the values set in the

@@ -61,8 +61,10 @@ public class botaoMaleFemale : MonoBehaviour
 		}
 	}
 
+	void Awake () { Main (); }
+
 	/// <summary>
-	/// Main is not a Unity message here, so this setup runs only if something calls it.
+	/// Runs once when the object wakes: finds both models and moves the female away.
 	/// </summary>
 	public virtual void  Main ()
 	{

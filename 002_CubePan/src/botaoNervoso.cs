@@ -245,10 +245,11 @@ public class botaoNervoso : MonoBehaviour {
 	}
 
 
+	void Awake () { Main (); }
+
 	/// <summary>
-	/// Unity does not call a method named Main, so mat1 and mat2 keep the materials set in the
-	/// Inspector. If Main is ever called, FindWithTag returns null when no object has the tag, and
-	/// the next line throws.
+	/// Runs once when the object wakes: mat1 and mat2 come from the first brain and cerebellum
+	/// found. FindWithTag returns null when no object has the tag, and the next line throws.
 	/// </summary>
 	void  Main (){
 		

@@ -273,8 +273,10 @@ public class botaoOssos : MonoBehaviour {
 
 	
 	
+	void Awake () { Main (); }
+
 	/// <summary>
-	/// Unity does not call a method named Main, so mat and mat3 come from the Inspector.
+	/// Runs once when the object wakes: mat and mat3 come from the first bone and tooth found.
 	/// FindWithTag returns null if no object has the tag, and the next line would then throw.
 	/// </summary>
 	void  Main (){

@@ -272,6 +272,8 @@ public class botaoPele : MonoBehaviour
 		print("corte");
 	}
 
+	void Awake () { Main (); }
+
 	/// <summary>
 	/// Main is the UnityScript entry body. It collects the skin, tail and hair objects by tag and
 	/// publishes gizmoleg.

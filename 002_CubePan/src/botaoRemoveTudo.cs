@@ -121,6 +121,8 @@ public class botaoRemoveTudo : MonoBehaviour
 		}
 	}
 
+	void Awake () { Main (); }
+
 	/// <summary>
 	/// Startup sets these systems to 2 so they start out hidden.
 	/// </summary>

@@ -341,6 +341,8 @@ public class botaoRespiratorio : MonoBehaviour
 		}
 	}
 
+	void Awake () { Main (); }
+
 	/// <summary>
 	/// Captures each group's original material from the first object with that tag. A missing tag
 	/// makes FindWithTag return null and the GetComponent call throws. Reading .material gives a

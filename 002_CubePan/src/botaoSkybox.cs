@@ -95,9 +95,11 @@ public class botaoSkybox : UnityEngine.MonoBehaviour
 		}
 	}
 
+	void Awake () { Main (); }
+
 	public virtual void Main()
 	{
-		// Main is not a Unity message name, so these lookups happen only if something calls Main.
+		// Runs once when the object wakes.
 		planos01 = UnityEngine.GameObject.FindGameObjectsWithTag("planos01");
 		planos02 = UnityEngine.GameObject.FindGameObjectsWithTag("planos02");
 	}

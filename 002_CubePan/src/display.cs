@@ -7,13 +7,13 @@ public class display : MonoBehaviour
     [NonSerialized]
     public static string cu = "";
 
-    public override void OnGUI() {
+    public void OnGUI() {
         // Draws the shared static text centred horizontally, 30 pixels above the bottom of the
         // screen.
         GUI.Label(new Rect(Screen.width / 2, Screen.height - 30, 300, 30), cu);
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -8,14 +8,14 @@ public class dontDestroy : MonoBehaviour
     /// The object is marked to survive scene loads every frame, and is destroyed once scene index 3
     /// is loaded.
     /// </summary>
-    public override void Update() {
+    public void Update() {
         DontDestroyOnLoad(this.gameObject);
         if (Application.loadedLevel == 3) {
             Destroy(this.gameObject);
         }
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

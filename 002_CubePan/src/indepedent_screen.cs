@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class indepedent_screen : MonoBehaviour
 {
-    public override void OnStart() {
+    public void Start() {
         // Scale factors that map an 800x600 layout onto the real screen, for example 1600x1200
         // gives a factor of 2 on both axes.
         var width = Screen.width / 800f;
@@ -12,7 +12,7 @@ public class indepedent_screen : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0), Quaternion.identity, new Vector3(width, height, 1));
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -16,7 +16,7 @@ public class legendaAmostra : MonoBehaviour
 
     private bool doubleclicked = false;
 
-    public override void Update() {
+    public void Update() {
         // The "osso" and "dente" tags reset select every frame, which cancels any earlier
         // double-click selection.
         if (this.gameObject.tag == "osso") {
@@ -27,15 +27,15 @@ public class legendaAmostra : MonoBehaviour
         }
     }
 
-    public override void OnMouseOver() {
+    public void OnMouseOver() {
         legendav2.legenda3 = this.sendtext;
     }
 
-    public override void OnMouseDown() {
+    public void OnMouseDown() {
         legendav2.legenda3 = this.sendtext;
-        // Setting pan.cv to "0" blocks mouse panning while a part is pressed. OnMouseUp sets it
+        // Setting CubePan.cv to "0" blocks mouse panning while a part is pressed. OnMouseUp sets it
         // back to "1".
-        pan.cv = "0";
+        CubePan.cv = "0";
         // A second press within doubleclickTime seconds of the last release counts as a double
         // click and sends the camera to this object.
         if ((Time.time < this.clickTime + this.doubleclickTime) && !this.doubleclicked) {
@@ -51,22 +51,22 @@ public class legendaAmostra : MonoBehaviour
         }
     }
 
-    public override void OnMouseDrag() {
+    public void OnMouseDrag() {
         legendav2.legenda3 = this.sendtext;
     }
 
-    public override void OnMouseUp() {
+    public void OnMouseUp() {
         // The release time is the reference for the double-click check.
         this.clickTime = Time.time;
         legendav2.legenda3 = "";
-        pan.cv = "1";
+        CubePan.cv = "1";
     }
 
-    public override void OnMouseExit() {
+    public void OnMouseExit() {
         legendav2.legenda3 = "";
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

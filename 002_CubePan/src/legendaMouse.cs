@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class legendaMouse : MonoBehaviour
 {
-    public override void Update() {
+    public void Update() {
         // The text and its position are overwritten every frame, so the text set in Main shows
         // only until the first Update.
         this.GetComponent<GUIText>().text = "nada2";
@@ -13,7 +13,9 @@ public class legendaMouse : MonoBehaviour
         this.GetComponent<GUIText>().pixelOffset = mousePos2;
     }
 
-    public override void Main() {
+    void Awake () { Main (); }
+
+    public void Main() {
         this.GetComponent<GUIText>().text = "legenda";
     }
 }

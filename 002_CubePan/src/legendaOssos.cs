@@ -27,7 +27,7 @@ public class legendaOssos : MonoBehaviour
 
     private bool doubleclicked = false;
 
-    public override void Update() {
+    public void Update() {
         if (this.gameObject.tag == "osso") {
             this.select = 0;
         }
@@ -36,7 +36,7 @@ public class legendaOssos : MonoBehaviour
         }
     }
 
-    public override void OnMouseOver() {
+    public void OnMouseOver() {
         // Every handler does nothing unless the shared legendaosso flag equals the boxed integer
         // 1. A value of 1 stored as any other type does not match.
         if (object.Equals(legendaosso, 1)) {
@@ -58,12 +58,12 @@ public class legendaOssos : MonoBehaviour
         }
     }
 
-    public override void OnMouseDown() {
+    public void OnMouseDown() {
         if (object.Equals(legendaosso, 1)) {
             if (isolarossos.isolar == 0) {
                 this.GetComponent<Renderer>().material.color = Color.red;
             }
-            pan.cv = "0";
+            CubePan.cv = "0";
             // A press within doubleclickTime seconds of the previous release selects the part.
             if ((Time.time < this.clickTime + this.doubleclickTime) && !this.doubleclicked) {
                 this.select = 1;
@@ -89,7 +89,7 @@ public class legendaOssos : MonoBehaviour
         }
     }
 
-    public override void OnMouseDrag() {
+    public void OnMouseDrag() {
         if (object.Equals(legendaosso, 1)) {
             if (isolarossos.isolar == 0) {
                 this.GetComponent<Renderer>().material.color = Color.red;
@@ -106,17 +106,17 @@ public class legendaOssos : MonoBehaviour
         }
     }
 
-    public override void OnMouseUp() {
+    public void OnMouseUp() {
         if (object.Equals(legendaosso, 1)) {
             this.clickTime = Time.time;
             // realmaterial must already hold the colour saved in Main, or this cast fails.
             this.GetComponent<Renderer>().material.color = (Color)this.realmaterial;
             legendav2.legenda2 = "";
-            pan.cv = "1";
+            CubePan.cv = "1";
         }
     }
 
-    public override void OnMouseExit() {
+    public void OnMouseExit() {
         if (object.Equals(legendaosso, 1)) {
             this.GetComponent<Renderer>().material.color = (Color)this.realmaterial;
             legendav2.legenda2 = "";
@@ -125,7 +125,9 @@ public class legendaOssos : MonoBehaviour
         }
     }
 
-    public override void Main() {
+    void Awake () { Main (); }
+
+    public void Main() {
         // Saves the original colour so the red tint can be undone on release and exit.
         this.realmaterial = this.GetComponent<Renderer>().material.GetColor("_Color");
         this.doubleclickTime = 1;

@@ -27,7 +27,7 @@ public class legendav3 : MonoBehaviour
 
     private bool doubleclicked = false;
 
-    public override void Update() {
+    public void Update() {
         if (this.gameObject.tag == "osso") {
             this.select = 0;
         }
@@ -36,7 +36,7 @@ public class legendav3 : MonoBehaviour
         }
     }
 
-    public override void OnMouseOver() {
+    public void OnMouseOver() {
         // Only hovering depends on the newxray flag. The press, drag, release and exit handlers
         // below run regardless of it.
         if (object.Equals(newxray, 1)) {
@@ -55,12 +55,12 @@ public class legendav3 : MonoBehaviour
         }
     }
 
-    public override void OnMouseDown() {
+    public void OnMouseDown() {
         if (isolarossos.isolar == 0) {
-            print(pan.cv);
+            print(CubePan.cv);
             this.GetComponent<Renderer>().material.color = Color.red;
         }
-        pan.cv = "0";
+        CubePan.cv = "0";
         if ((Time.time < this.clickTime + this.doubleclickTime) && !this.doubleclicked) {
             this.select = 1;
         }
@@ -84,7 +84,7 @@ public class legendav3 : MonoBehaviour
         }
     }
 
-    public override void OnMouseDrag() {
+    public void OnMouseDrag() {
         if (isolarossos.isolar == 0) {
             this.GetComponent<Renderer>().material.color = Color.red;
         }
@@ -99,21 +99,23 @@ public class legendav3 : MonoBehaviour
         }
     }
 
-    public override void OnMouseUp() {
+    public void OnMouseUp() {
         this.clickTime = Time.time;
         // Restores the colour that Main saved from _Color.
         this.GetComponent<Renderer>().material.color = (Color)this.realmaterial;
         legendav2.legenda2 = "";
-        pan.cv = "1";
+        CubePan.cv = "1";
     }
 
-    public override void OnMouseExit() {
+    public void OnMouseExit() {
         this.GetComponent<Renderer>().material.color = (Color)this.realmaterial;
         legendav2.legenda2 = "";
         this.select = 0;
     }
 
-    public override void Main() {
+    void Awake () { Main (); }
+
+    public void Main() {
         // Saves the starting colour for restoring after the tint.
         this.realmaterial = this.GetComponent<Renderer>().material.GetColor("_Color");
         this.doubleclickTime = 1;

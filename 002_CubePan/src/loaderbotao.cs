@@ -6,7 +6,7 @@ public class loaderbotao : MonoBehaviour
 {
     public string stringToEdit = "";
 
-    public override void OnGUI() {
+    public void OnGUI() {
         // Input is limited to 11 characters, which is the length of the NNN-NNN-NNN format.
         this.stringToEdit = GUI.TextArea(new Rect(Screen.width / 2 - 60, Screen.height / 2 - 10, 120, 20), this.stringToEdit, 11);
         if (GUI.Button(new Rect(Screen.width / 2 - 30, Screen.height / 2 + 70, 60, 20), "sair")) {
@@ -144,7 +144,7 @@ public class loaderbotao : MonoBehaviour
         }
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -12,7 +12,7 @@ public class loaderbotao2 : MonoBehaviour
         this.stringToEdit = "insira aqui seu n�mero de s�rie";
     }
 
-    public override void OnGUI() {
+    public void OnGUI() {
         // The field allows up to 200 characters. Only exact matches below unlock the viewer.
         this.stringToEdit = GUI.TextArea(new Rect(10, 10, 200, 50), this.stringToEdit, 200);
         if (GUI.Button(new Rect(10, 60, 50, 100), "entre")) {
@@ -146,7 +146,7 @@ public class loaderbotao2 : MonoBehaviour
         }
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

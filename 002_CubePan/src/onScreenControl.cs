@@ -96,22 +96,22 @@ public class onScreenControl : MonoBehaviour {
 		}
 		
 		if(GUI.RepeatButton(new Rect(Screen.width-130 *dsx, 270*dsy, 60*dsx, 40*dsy), rupTexture)){
-			OrbitCam.y -= 30*Time.deltaTime;
+			OrbitCam.PitchAngle -= 30*Time.deltaTime;
 			btnpressed = 1;
 		}
 		
 		if(GUI.RepeatButton(new Rect(Screen.width-130 *dsx, 350*dsy, 60*dsx, 40*dsy), rdownTexture)){
-			OrbitCam.y += 30*Time.deltaTime;
+			OrbitCam.PitchAngle += 30*Time.deltaTime;
 			btnpressed = 1;
 		}
 		
 		if(GUI.RepeatButton(new Rect(Screen.width-70 *dsx, 310*dsy, 60*dsx, 40*dsy), rrightTexture)){
-			OrbitCam.x += 30*Time.deltaTime;
+			OrbitCam.YawAngle += 30*Time.deltaTime;
 			btnpressed = 1;
 		}
 		
 		if(GUI.RepeatButton(new Rect(Screen.width-190 *dsx, 310*dsy, 60*dsx, 40*dsy), rleftTexture)){
-			OrbitCam.x -= 30*Time.deltaTime;
+			OrbitCam.YawAngle -= 30*Time.deltaTime;
 			btnpressed = 1;
 		}
 		

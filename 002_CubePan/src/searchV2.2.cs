@@ -5,7 +5,7 @@ public partial class searchV2 : MonoBehaviour
     /// <summary>
     /// Empty entry point, kept so the class matches the other components that each define Main.
     /// </summary>
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -12,7 +12,7 @@ public partial class searchV2 : MonoBehaviour {
 	[System.NonSerialized]
 	public static int search;
 	[System.NonSerialized]
-	public static object realtag;
+	public static string realtag;
 	[System.NonSerialized]
 	public static object realmaterial;
 	[System.NonSerialized]

@@ -20,7 +20,7 @@ public class texturaCorte : MonoBehaviour
     /// Checks run in order every frame and later matches overwrite earlier ones. A "sp", "jp" or
     /// "fr" language replaces even the normal texture set when botaoCorte.corte is 0.
     /// </summary>
-    public override void Update() {
+    public void Update() {
         // The "br" and "us" textures apply only while botaoPele.btnPele is 3.
         if (botaoPele.btnPele == 3 && idioma.cq == "br") {
             GetComponent<Renderer>().material.mainTexture = texbr;
@@ -45,7 +45,7 @@ public class texturaCorte : MonoBehaviour
         }
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -18,7 +18,7 @@ public class texturaIdioma : MonoBehaviour
     /// Reapplies the texture for the current language every frame. An unlisted language code leaves
     /// the last texture in place.
     /// </summary>
-    public override void Update() {
+    public void Update() {
         if (idioma.cq == "br") {
             GetComponent<Renderer>().material.mainTexture = texbr;
         }
@@ -36,7 +36,7 @@ public class texturaIdioma : MonoBehaviour
         }
     }
 
-    public override void Main()
+    public void Main()
     {
     }
 }

@@ -1,32 +1,33 @@
 using System;
 using UnityEngine;
 
-namespace CubePan
-{
     [Serializable]
-    public class old1 : MonoBehaviour
+    public class CubePan : MonoBehaviour
     {
+        // "1" lets a left-button drag pan the camera; OrbitCam and the legenda scripts set it.
+        [NonSerialized]
+        public static string cv;
+
         [NonSerialized]
         public static object movimento;
 
         [NonSerialized]
         public static GameObject alvo;
 
-        public override void LateUpdate() {
+        public void LateUpdate() {
             // While movimento is true, the camera moves a fraction of the remaining distance to
             // alvo each frame, so it slows as it nears the target. alvo must be set first.
             if (Convert.ToBoolean(movimento)) {
                 var tspeed = 4;
                 this.transform.position = Vector3.Lerp(this.transform.position, alvo.transform.position, Time.deltaTime * tspeed);
-                // Time.time is a float and is compared exactly with 1, so this reset to 0 depends
-                // on that exact value.
-                if (Time.time == 1) {
+                // The move ends once the camera has reached the target.
+                if (Vector3.Distance(this.transform.position, alvo.transform.position) < 0.01f) {
                     movimento = 0;
                 }
             }
-            // Dragging with the left button pans the camera, but only when pan.cv is "1". Any drag
+            // Dragging with the left button pans the camera, but only when cv is "1". Any drag
             // also stops the move to the target.
-            if ((pan.cv == "1") && Input.GetMouseButton(0)) {
+            if ((CubePan.cv == "1") && Input.GetMouseButton(0)) {
                 movimento = 0;
                 float x1 = 0;
                 var speed = 0.10f;
@@ -73,8 +74,9 @@ namespace CubePan
             }
         }
 
-        public override void Main() {
+        public void Awake() { Main(); }
+
+        public void Main() {
             legendav2.legenda2 = "clique para mover";
         }
     }
-}
