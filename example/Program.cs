@@ -34,7 +34,7 @@ public static class Program
 			if (line == "" || line.StartsWith("#")) continue;
 			Console.WriteLine("> " + line);
 			if (line == "quit") break;
-			if (!Run(line)) { Console.WriteLine("?? commands: click T, hold T, release, type T, typeat X Y T, key K, keydown K, keyup K, mouse X Y, down, up, scroll D, touch X Y [X Y], step N, quit" + string.Concat(Scenes.Commands.Keys.Select(k => ", " + k))); continue; }
+			if (!Run(line)) { Console.WriteLine("?? commands: click T, clickat X Y, hold T, release, type T, typeat X Y T, key K, keydown K, keyup K, mouse X Y, down, up, scroll D, touch X Y [X Y], step N, quit" + string.Concat(Scenes.Commands.Keys.Select(k => ", " + k))); continue; }
 			Print();
 			if (Host.QuitRequested) break;
 		}
@@ -50,6 +50,7 @@ public static class Program
 		switch (cmd)
 		{
 			case "click": if (!Host.Click(rest)) Console.WriteLine("no control \"" + rest + "\" drawn"); break;
+			case "clickat": Host.ClickAt(F(0), F(1)); break;
 			case "hold": if (!Host.Hold(rest)) Console.WriteLine("no control \"" + rest + "\" drawn"); break;
 			case "release": Host.Release(); break;
 			case "type": Host.Type(rest); break;

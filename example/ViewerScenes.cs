@@ -22,6 +22,8 @@ public static partial class Scenes
 		Viewer.Add(("menu", Menu));
 		Viewer.Add(("pe-ossos-v2", () => Model(false)));
 		Viewer.Add(("pe-completo-v2", () => Model(true)));
+		// Some of the viewer's buttons overlap at some screen sizes (fixed and scaled positions): a click at a point.
+		Commands["clickat"] = a => Host.ClickAt(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture));
 	}
 
 	static Texture2D Tex(string name) => new Texture2D(1, 1) { name = name };
@@ -56,13 +58,13 @@ public static partial class Scenes
 	}
 
 	/// <summary>A part of the model: a half-unit box with its renderer, collider, caption and material.</summary>
-	static GameObject Part(string name, string tag, Vector3 pos, Transform parent)
+	static GameObject Part(string name, string tag, Vector3 pos, Transform parent, string material = null)
 	{
 		var o = new GameObject(name) { tag = tag };
 		o.transform.position = pos;
 		o.transform.localScale = Vector3.one * 0.5f;
 		if (parent) o.transform.parent = parent;
-		o.AddComponent<Renderer>().sharedMaterial = M(tag);
+		o.AddComponent<Renderer>().sharedMaterial = M(material ?? tag);
 		o.AddComponent<BoxCollider>();
 		o.AddComponent<legendav4>().text = name;
 		return o;
@@ -100,7 +102,7 @@ public static partial class Scenes
 		var floor = new GameObject("base");
 		floor.AddComponent<Renderer>().sharedMaterial = M("base");
 		// The search's lock: a plane between camera and model, shown while a term is set.
-		var plane = Part("plano de busca", "Untagged", new Vector3(0, 0, -5), null);
+		var plane = Part("plano de busca", "Untagged", new Vector3(0, 0, -5), null, "plano");
 		plane.transform.localScale = new Vector3(20, 20, 0.1f);
 		plane.GetComponent<legendav4>().text = "";
 		plane.AddComponent<searchTrava>().plano = plane;
@@ -120,6 +122,7 @@ public static partial class Scenes
 		mouse.AddComponent<GUIText>();
 		mouse.AddComponent<legendaMouse>();
 
+		Buttons(new GameObject("botoes"));
 		var cam = new GameObject("Main Camera") { tag = "MainCamera" };
 		cam.AddComponent<Camera>();
 		var oc = cam.AddComponent<OrbitCam>();
@@ -140,8 +143,6 @@ public static partial class Scenes
 		cam.AddComponent<SmoothLookAt>();
 		cam.AddComponent<GestureDetector>();
 		cam.AddComponent<Listener>();
-
-		Buttons(new GameObject("botoes"));
 	}
 
 	static void Labels(Component c, string br, string us, string sp, string fr, string jp)
@@ -150,7 +151,8 @@ public static partial class Scenes
 			c.GetType().GetField(f).SetValue(c, v);
 	}
 
-	/// <summary>The buttons, captions and search; botaoPele first, as its OnGUI sets the skin the others use.</summary>
+	/// <summary>The buttons, captions and search; botaoPele first, as its OnGUI sets the skin the others use. Where
+	/// buttons overlap, the one added first takes the click: the small fixed-size ones come before the others.</summary>
 	static void Buttons(GameObject g)
 	{
 		var skin = Skin("regular");
@@ -193,6 +195,11 @@ public static partial class Scenes
 		var gu = g.AddComponent<botaoGenitalUrinario>();
 		gu.mat5 = M("bexiga"); gu.mat7 = M("vagina"); gu.xray = xray; gu.myskin = skin;
 		Labels(gu, "Reprodutor", "Reproductive", "Reproductor", "Reproducteur", "生殖器");
+		g.AddComponent<botaoCorte>().cortes = None;
+		var r2 = g.AddComponent<rotate>();
+		r2.rotate0 = Tex("icone0"); r2.rotate1 = Tex("icone1"); r2.rotate2 = Tex("icone2");
+		var hp = g.AddComponent<botaoHighpoly>();
+		hp.rotulobr = hp.rotuloen = hp.rotulosp = ""; hp.myskin = skin;
 		var rt = g.AddComponent<botaoRemoveTudo>();
 		rt.texremove = Tex("remover");
 		rt.subtitles_pt = "legendas"; rt.rotation_pt = "rotação"; rt.subtitles_us = "subtitles"; rt.rotation_us = "rotation";
@@ -200,9 +207,6 @@ public static partial class Scenes
 		rt.subtitles_jp = "字幕"; rt.rotation_jp = "回転"; rt.myskin = skin;
 		var ro = g.AddComponent<botaoRotate>();
 		ro.rotate0 = Tex("parado"); ro.rotate1 = Tex("lento"); ro.rotate2 = Tex("rapido");
-		var r2 = g.AddComponent<rotate>();
-		r2.rotate0 = Tex("icone0"); r2.rotate1 = Tex("icone1"); r2.rotate2 = Tex("icone2");
-		g.AddComponent<botaoCorte>().cortes = None;
 		var ex = g.AddComponent<botaoExcluir>();
 		ex.excluirbr = "excluir"; ex.incluirbr = "incluir"; ex.excluirus = "hide"; ex.incluirus = "show";
 		ex.excluirsp = "ocultar"; ex.incluirsp = "mostrar"; ex.excluirfr = "masquer"; ex.incluirfr = "afficher";
@@ -210,8 +214,6 @@ public static partial class Scenes
 		var he = g.AddComponent<botaoHelpCreditos>();
 		he.helpbr = Tex("ajuda br"); he.helpus = Tex("ajuda us"); he.helpsp = Tex("ajuda sp"); he.helpfr = Tex("ajuda fr"); he.helpjp = Tex("ajuda jp");
 		he.myskin = skin;
-		var hp = g.AddComponent<botaoHighpoly>();
-		hp.rotulobr = hp.rotuloen = hp.rotulosp = ""; hp.myskin = skin;
 		g.AddComponent<botaoSair>().myskin = skin;
 		var mf = g.AddComponent<botaoMaleFemale>();
 		mf.texmale = Tex("macho"); mf.texfemale = Tex("femea");
