@@ -63,13 +63,14 @@ public static class Program
 			case "up": Host.MouseUp(); break;
 			case "scroll": Host.Scroll(F(0)); break;
 			case "touch": Host.SetTouches(Enumerable.Range(0, a.Length / 2).Select(i => new Vector2(F(2 * i), F(2 * i + 1))).ToArray()); break;
-			case "step": Host.Step(int.Parse(rest) - 1); break;
+			case "step": Host.Step(int.Parse(rest)); return true;
 			default:
 				if (!Scenes.Commands.TryGetValue(cmd, out var run)) return false;
 				run(a);
 				break;
 		}
-		Host.Step();
+		// The frame that takes the command, then one that draws its result.
+		Host.Step(2);
 		return true;
 	}
 
