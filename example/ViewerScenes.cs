@@ -32,12 +32,12 @@ public static partial class Scenes
 	/// <summary>The scene's material of that name (one per tag, and the x-ray, rollover and selection ones).</summary>
 	static Material M(string name) => mats.TryGetValue(name, out var m) ? m : mats[name] = new Material(name);
 
-	/// <summary>Scene 1: the menu, laid out for 800x600 and scaled to the screen by indepedent_screen.</summary>
+	/// <summary>Scene 1: the menu. (indepedent_screen is left out: the stand-in keeps its GUI.matrix through
+	/// every later OnGUI and scene load, which would scale the model scenes' buttons a second time.)</summary>
 	static void Menu()
 	{
 		var skin = Skin("menu");
 		var menu = new GameObject("menu");
-		menu.AddComponent<indepedent_screen>();
 		menu.AddComponent<BoneLevelButton>();
 		menu.AddComponent<CompleteLevelButton>();
 		var a = menu.AddComponent<AgreementLabels>();
@@ -57,12 +57,12 @@ public static partial class Scenes
 		u.myskin = skin;
 	}
 
-	/// <summary>A part of the model: a half-unit box with its renderer, collider, caption and material.</summary>
+	/// <summary>A part of the model: a small box with its renderer, collider, caption and material.</summary>
 	static GameObject Part(string name, string tag, Vector3 pos, Transform parent, string material = null)
 	{
 		var o = new GameObject(name) { tag = tag };
 		o.transform.position = pos;
-		o.transform.localScale = Vector3.one * 0.5f;
+		o.transform.localScale = Vector3.one * 0.3f;
 		if (parent) o.transform.parent = parent;
 		o.AddComponent<Renderer>().sharedMaterial = M(material ?? tag);
 		o.AddComponent<BoxCollider>();
@@ -86,8 +86,9 @@ public static partial class Scenes
 		foreach (var tag in PartTags)
 			for (int i = 1; i <= 2; i++, n++)
 			{
-				// A grid of 12 columns at z 0, facing the camera at z -10; the planes stand behind at z 5.
-				var pos = tag.StartsWith("planos") ? new Vector3(-3 + 2 * (n % 4), 0, 5) : new Vector3(-3.3f + 0.6f * (n % 12), 2.1f - 0.6f * (n / 12), 0);
+				// A grid of 10 columns at z 0, inside CubePan's pan bounds, facing the camera at z -10; the planes
+				// stand behind at z 5.
+				var pos = tag.StartsWith("planos") ? new Vector3(-3 + 2 * (n % 4), 0, 5) : new Vector3(-2.75f + 0.5f * (n % 10), 2 - 0.5f * (n / 10), 0);
 				var root = tag == "vagina" ? female.transform : tag == "testiculos" || tag == "penis" || tag == "prostata" ? male.transform : null;
 				var p = Part(tag + " " + i, tag, pos, root);
 				if (tag == "cortebr" || tag == "corteus") { p.GetComponent<Renderer>().enabled = false; p.GetComponent<Collider>().enabled = false; }
@@ -203,7 +204,7 @@ public static partial class Scenes
 		var rt = g.AddComponent<botaoRemoveTudo>();
 		rt.texremove = Tex("remover");
 		rt.subtitles_pt = "legendas"; rt.rotation_pt = "rotação"; rt.subtitles_us = "subtitles"; rt.rotation_us = "rotation";
-		rt.subtitles_sp = "subtítulos"; rt.rotation_sp = "rotación"; rt.subtitles_fr = "sous-titres"; rt.rotation_fr = "rotation ";
+		rt.subtitles_sp = "subtítulos"; rt.rotation_sp = "rotación"; rt.subtitles_fr = "sous-titres"; rt.rotation_fr = "rotation";
 		rt.subtitles_jp = "字幕"; rt.rotation_jp = "回転"; rt.myskin = skin;
 		var ro = g.AddComponent<botaoRotate>();
 		ro.rotate0 = Tex("parado"); ro.rotate1 = Tex("lento"); ro.rotate2 = Tex("rapido");

@@ -22,6 +22,8 @@ public class mysearchV2 : MonoBehaviour
 		foreach (legendav4 parte in FindObjectsOfType<legendav4>())
 		{
 			if (anatomySearchTerm == string.Empty || parte.text != anatomySearchTerm) continue;
+			// The part is shown even when its system was hidden.
+			parte.GetComponent<Renderer>().enabled = true;
 			searchV2.target = parte.gameObject;
 			searchV2.realtag = parte.gameObject.tag;
 			searchV2.search = 1;

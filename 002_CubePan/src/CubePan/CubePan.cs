@@ -74,7 +74,7 @@ using UnityEngine;
             }
         }
 
-        public void Awake() { Main(); }
+        void Awake () { Main (); }
 
         public void Main() {
             legendav2.legenda2 = "clique para mover";
