@@ -22,8 +22,6 @@ public static partial class Scenes
 		Viewer.Add(("menu", Menu));
 		Viewer.Add(("pe-ossos-v2", () => Model(false)));
 		Viewer.Add(("pe-completo-v2", () => Model(true)));
-		// Some of the viewer's buttons overlap at some screen sizes (fixed and scaled positions): a click at a point.
-		Commands["clickat"] = a => Host.ClickAt(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture));
 	}
 
 	static Texture2D Tex(string name) => new Texture2D(1, 1) { name = name };
@@ -32,8 +30,7 @@ public static partial class Scenes
 	/// <summary>The scene's material of that name (one per tag, and the x-ray, rollover and selection ones).</summary>
 	static Material M(string name) => mats.TryGetValue(name, out var m) ? m : mats[name] = new Material(name);
 
-	/// <summary>Scene 1: the menu. (indepedent_screen is left out: the stand-in keeps its GUI.matrix through
-	/// every later OnGUI and scene load, which would scale the model scenes' buttons a second time.)</summary>
+	/// <summary>Scene 1: the menu.</summary>
 	static void Menu()
 	{
 		var skin = Skin("menu");

@@ -277,9 +277,10 @@ public class ViewerTests : EngineTest
 		Host.Step(10);
 		Host.Release();
 		Assert.True(O("pivot").transform.position.y < y);
+		Host.Reset();
 		new GameObject("tela").AddComponent<indepedent_screen>();
 		Host.Step();
-		Assert.Equal(1024 / 800f * 35, Host.Drawn.First(c => c.Text == "X").Rect.height / onScreenControl.dsm, 2);
+		Assert.Equal(new Vector3(1024 / 800f, 768 / 600f, 1), GUI.matrix.MultiplyPoint(new Vector3(1, 1, 1)));
 	}
 
 	[Fact]

@@ -311,7 +311,8 @@ namespace UnityEngine
 				if (Alive(b) && b.started != start)
 				{
 					if (start) b.started = true;
-					if (message == "OnGUI") GUILayout.Reset();
+					// Each script's OnGUI starts with the whole screen as the layout area and an identity GUI.matrix.
+					if (message == "OnGUI" && Method(b.GetType(), message, false).m != null) { GUILayout.Reset(); GUI.matrix = Matrix4x4.identity; }
 					Send(b, message);
 				}
 		}
