@@ -57,7 +57,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject => this;
 		public string tag { get; set; } = "Untagged";
-		public bool activeSelf => self;
 		public bool activeInHierarchy => self && !template && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public bool active { get => activeInHierarchy; set => SetActive(value); }
 
@@ -173,7 +172,6 @@ namespace UnityEngine
 			up_?.kids.Add(this);
 			if (worldPositionStays) { position = p; rotation = r; }
 		}
-		public int childCount => kids.Count;
 		public Transform GetChild(int index) => kids[index];
 		/// <summary>The direct children.</summary>
 		public IEnumerator GetEnumerator() => kids.ToList().GetEnumerator();
