@@ -267,7 +267,7 @@ public class DemoTests : EngineTest
 		var car = Demo<CarMotionAudio_UniDDatabase>("Car_1");
 		AudioSource locomotion = car.locomotionAudioSource, other = car.crossFadeAudioSource;
 		StepUntil(() => other.isPlaying);
-		Assert.InRange(locomotion.time, 1.0f, 1.1f);
+		Assert.InRange(locomotion.time, 10.0f, 10.1f);
 		Velocity("10", "0");
 		Assert.Equal(1.5f, other.pitch, 3);
 		Assert.Equal(1f, locomotion.pitch);
