@@ -194,6 +194,7 @@ public class ViewerTests : EngineTest
 		Click("incluir");
 		Assert.True(R("pele 2").enabled);
 		Assert.Equal("pele", O("pele 2").tag);
+		Assert.Equal("pele", Mat("pele 2"));
 	}
 
 	[Fact]

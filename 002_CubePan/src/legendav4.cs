@@ -47,9 +47,13 @@ public class legendav4 : MonoBehaviour
 		marcado = this;
 	}
 
+	/// <summary>
+	/// Ends the selection: the part has its real tag and its own material back.
+	/// </summary>
 	public void putrealtag2 ()
 	{
 		gameObject.tag = realtag;
+		GetComponent<Renderer>().material = realmaterial;
 	}
 
 	void OnGUI ()
