@@ -41,6 +41,66 @@ public class DemoTests : EngineTest
 		Assert.True(Shown("LastName is Null", "FirstName[0]=Ada"));
 	}
 
+	static bool Failed() => Host.Logs.Any(l => l.Contains("Exception"));
+
+	[Fact]
+	public void SlideShowsDrawWhatLoadedAndNothingPastAnEmptySearch()
+	{
+		Scenes.StartDemo("EzTextSlideShow");
+		Host.Find("EzTextSlideShow").GetComponent<EzTextSlideShow>().columnFirstName = 9;
+		Host.Step(2);
+		Assert.True(Shown("FirstName is Null", "LastName[0]=Lovelace", "TotalName=0/4"));
+		Scenes.StartDemo("EzDateAndTimeSlideShow");
+		Host.Find("EzDateAndTimeSlideShow").GetComponent<EzDateAndTimeSlideShow>().columnDate = 9;
+		Host.Step(2);
+		Assert.True(Shown("Time[0]=08:30:00", "0/2"));
+		Scenes.StartDemo("EzTextSlideShow");
+		var text = Host.Find("EzTextSlideShow").GetComponent<EzTextSlideShow>();
+		text.searchOperation = EzTextSlideShow.OperationType.Contains;
+		text.stringPattern = "zz";
+		Host.Step(2);
+		Click("Next");
+		Scenes.StartDemo("EzNumbersSlideShow");
+		var numbers = Host.Find("EzNumbersSlideShow").GetComponent<EzNumbersSlideShow>();
+		numbers.searchOperation = EzNumbersSlideShow.OperationType.Contains;
+		numbers.intInColumnContains = 99;
+		Host.Step(2);
+		Click("Next");
+		Assert.False(Failed());
+	}
+
+	/// <summary>Starts the demo with a Contains search for pattern, set as the inspector would.</summary>
+	static void Contains<T>(string pattern) where T : Component
+	{
+		Scenes.StartDemo(typeof(T).Name);
+		var c = Host.Find(typeof(T).Name).GetComponent<T>();
+		var type = typeof(T);
+		type.GetField("searchOperation").SetValue(c, Enum.Parse(type.GetField("searchOperation").FieldType, "Contains"));
+		type.GetField("stringPattern").SetValue(c, pattern);
+		Host.Step(2);
+	}
+
+	[Fact]
+	public void ContainsReadsTheOtherColumnsFromTheRowsItPicked()
+	{
+		Contains<EzTextSlideShow>("a");
+		Click("Next");
+		Assert.True(Shown("FirstName[1]=Alan", "LastName[1]=Turing"));
+		Contains<EzDateAndTimeSlideShow>("07");
+		Assert.True(Shown("Date[0]=2014-07-20", "Time[0]=18:45:30"));
+		Contains<EzTextureAndSoundSlideShow>("c");
+		Assert.True(Shown("Texture Name=cat", "AudioClip Name=cat_clip"));
+		Contains<EzPrefabSlideShow>("cy");
+		Click("Add One");
+		Assert.Equal(new Vector3(2, 0, 0), Host.Find("WhiteKnight").transform.position);
+		Contains<EzTextUpdate>("a");
+		Click("Alan");
+		Host.Type(100, 95, "Kay");
+		Host.Step();
+		Click("Update Last Name");
+		Assert.Equal("Kay", Cell("people", 2, 4));
+	}
+
 	[Fact]
 	public void D2_NumbersSlideShow()
 	{
@@ -97,6 +157,25 @@ public class DemoTests : EngineTest
 	}
 
 	[Fact]
+	public void AnotherPickSeedsTheFieldsFromItsOwnRow()
+	{
+		Demo<EzTextUpdate>();
+		Click("Grace");
+		Click("Alan");
+		Assert.True(Shown("Alan", "Turing"));
+		Demo<EzNumbersUpdate>();
+		Click("23");
+		Click("31");
+		Assert.True(Shown("31", "3.75"));
+		Demo<EzBoolUpdate>();
+		Click("Level 1");
+		Click("Level 2");
+		Assert.True(Host.Click("Update Level"));
+		Host.Step();
+		Assert.Equal("False", Cell("levels", 2, 3));
+	}
+
+	[Fact]
 	public void AnEditLastsAfterARestartUntilReLoadDd()
 	{
 		Demo<EzTextUpdate>();
@@ -129,10 +208,13 @@ public class DemoTests : EngineTest
 	{
 		Demo<EzNumbersUpdate>();
 		Click("31");
+		Host.Type("abc");
+		Host.Step();
+		Click("Update Int");
 		Host.Type(300, 95, "three");
 		Host.Step();
 		Click("Update Float");
-		Assert.Contains(Host.Logs, l => l.StartsWith("FormatException"));
+		Assert.Equal(new[] { "Could not update the cell.", "Could not update the cell." }, Host.Logs);
 		Assert.False(File.Exists(Path.Combine(Application.persistentDataPath, "numbers.txt")));
 		Assert.Equal("10|23|31|42", Grid());
 	}
@@ -186,6 +268,24 @@ public class DemoTests : EngineTest
 		Assert.Equal("cylinder(Clone)", GameObject.FindGameObjectsWithTag("Player").Single().name);
 		Assert.Equal("dog", Cell("player", 1, 3));
 		Assert.Equal("cylinder", Cell("player", 1, 5));
+	}
+
+	[Fact]
+	public void UpdatesCopyTheChosenRowUnderASearchAndDrawNothingWithNoMainRow()
+	{
+		Contains<EzTextureAndSoundUpdate>("c");
+		Click("face");
+		Click("cat");
+		Assert.Equal("cat_clip", Cell("player", 1, 4));
+		UniDDatabaseCs.ResetDdatabaseToFactoryDefault(Resources.Load<TextAsset>("player"));
+		Contains<EzPrefabUpdate>("c");
+		Assert.Equal("robot(Clone)", GameObject.FindWithTag("Player").name);
+		Click("face");
+		Click("cat");
+		Assert.Equal("capsule(Clone)", GameObject.FindGameObjectsWithTag("Player").Single().name);
+		Contains<EzTextureAndSoundUpdate>("o");
+		Contains<EzPrefabUpdate>("o");
+		Assert.False(Failed() || Shown("face"));
 	}
 
 	/// <summary>Runs frames until done; downloads end in real time, so each frame also waits a little.</summary>
@@ -285,6 +385,24 @@ public class DemoTests : EngineTest
 		Assert.Equal(3100, Host.Find("Water").GetComponent<Renderer>().sharedMaterial.renderQueue);
 		Assert.Equal(3200, Host.Find("GlassLeft").GetComponent<Renderer>().sharedMaterial.renderQueue);
 		Assert.Equal(3200, Host.Find("GlassRight").GetComponent<Renderer>().sharedMaterial.renderQueue);
+	}
+
+	[Fact]
+	public void AChildWithNoRendererIsPassedOver()
+	{
+		Host.SetScenes(("RenderQueue", () =>
+		{
+			var glass = new GameObject("Glass");
+			new GameObject("Label").transform.parent = glass.transform;
+			var pane = new GameObject("Pane");
+			pane.AddComponent<Renderer>().sharedMaterial = new Material("pane");
+			pane.transform.parent = glass.transform;
+			var q = glass.AddComponent<SetRenderQueue>();
+			q.applyToChildren = true;
+			q.queue = 3200;
+		}));
+		Host.LoadLevel(0);
+		Assert.Equal(3200, Host.Find("Pane").GetComponent<Renderer>().sharedMaterial.renderQueue);
 	}
 
 	[Theory]

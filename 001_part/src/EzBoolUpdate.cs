@@ -189,7 +189,8 @@ public class EzBoolUpdate : MonoBehaviour
 			arrayOfBool = UniDDatabaseCs.GetArrayOfBoolInColumnByPattern (ddatabase, rowBool, searchOperation, stringPattern);
 			arrayOfBoolKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, rowBool, searchOperation, stringPattern);
 
-			arrayOfGuiLevels = UniDDatabaseCs.GetArrayOfTextInColumnByPattern (ddatabase, rowLevels, searchOperation, stringPattern);
+			// The levels are read from the rows whose bool matched, so labels and keys pair up.
+			arrayOfGuiLevels = UniDDatabaseCs.GetArrayOfTextInColumnByDdKey (ddatabase, rowLevels, arrayOfBoolKey);
 		} else if (searchOperation.ToString () == "Between") {
 			arrayOfBool = UniDDatabaseCs.GetArrayOfBoolInColumnBetweenKey (ddatabase, rowBool, searchOperation, lowerIntPriKey, upperIntPriKey);
 			arrayOfBoolKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey (ddatabase, rowBool, searchOperation, lowerIntPriKey, upperIntPriKey);
@@ -221,7 +222,10 @@ public class EzBoolUpdate : MonoBehaviour
 			// The scroll view is fixed at 100 by 100 inside gridRect, so longer lists must be
 			// scrolled rather than growing the area.
 			scrollPosition = GUILayout.BeginScrollView (scrollPosition, GUILayout.Width (100f), GUILayout.Height (100f));
-			selectedCell = GUILayout.SelectionGrid (selectedCell, arrayOfGuiLevels, 1);
+			int pickedCell = GUILayout.SelectionGrid (selectedCell, arrayOfGuiLevels, 1);
+			// Another pick seeds the toggle afresh from its own row.
+			editInProgress &= pickedCell == selectedCell;
+			selectedCell = pickedCell;
 			GUILayout.EndScrollView ();
 
 			GUILayout.EndArea ();

@@ -58,10 +58,11 @@ public class EzDateAndTimeSlideShow : MonoBehaviour
 
 	void OnGUI()
 	{
-		// Only the date array's length drives clamping and the counter, so a time array longer
-		// than the date array never shows its extra rows.
+		// The date array's length drives clamping and the counter, or the time array's when the
+		// dates are missing.
 		if(arrayOfDate!=null || arrayOfTime!=null )
 		{
+			string[] arrayOfShown = arrayOfDate ?? arrayOfTime;
 			if(GUI.Button(nextButtonRect, "Next")){
 				currentIndex ++;
 			}
@@ -73,8 +74,8 @@ public class EzDateAndTimeSlideShow : MonoBehaviour
 			// same frame before anything is drawn.
 			if(currentIndex >= 0)
 			{
-				if(currentIndex >= (arrayOfDate.Length - 1)){
-					currentIndex = arrayOfDate.Length - 1;
+				if(currentIndex >= (arrayOfShown.Length - 1)){
+					currentIndex = Math.Max(arrayOfShown.Length - 1, 0);
 				}
 				if(arrayOfDate!=null && currentIndex < arrayOfDate.Length){
 					GUI.Label(dateRect, "Date[" + currentIndex + "]=" +arrayOfDate[currentIndex]);
@@ -83,15 +84,15 @@ public class EzDateAndTimeSlideShow : MonoBehaviour
 					GUI.Label(TimeRect, "Time[" + currentIndex + "]=" +arrayOfTime[currentIndex]);
 				}
 			}
-			else if(currentIndex >= (arrayOfDate.Length - 1)){
-				currentIndex = arrayOfDate.Length - 1;
+			else if(currentIndex >= (arrayOfShown.Length - 1)){
+				currentIndex = arrayOfShown.Length - 1;
 			}
 			else{
 				currentIndex = 0;
 			}
 			// The counter shows the last valid index rather than the count, so three results read
 			// as "2/2" on the last row.
-			GUI.Label(textureNumberRect, currentIndex.ToString()+ "/"+(arrayOfDate.Length - 1).ToString()); 
+			GUI.Label(textureNumberRect, currentIndex.ToString()+ "/"+(arrayOfShown.Length - 1).ToString()); 
 		}
 	}
 	void AllSearchOperations()
@@ -106,7 +107,8 @@ public class EzDateAndTimeSlideShow : MonoBehaviour
 		else if(searchOperation.ToString() == "Contains")
 		{
 			arrayOfDate = UniDDatabaseCs.GetArrayOfDateInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern);
-			arrayOfTime = UniDDatabaseCs.GetArrayOfTimeInColumnByPattern(this.ddatabase, columnTitleTwo, searchOperation, stringPattern);
+			// The times are read from the rows whose date matched, so both arrays pair up.
+			arrayOfTime = UniDDatabaseCs.GetArrayOfTextInColumnByDdKey(this.ddatabase, columnTitleTwo, UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern));
 		}
 		else if(searchOperation.ToString() == "Between")
 		{

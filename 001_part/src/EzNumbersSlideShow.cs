@@ -74,10 +74,10 @@ public class EzNumbersSlideShow : MonoBehaviour
 
 			if(currentIndex >= 0)
 			{
-				// Clamping happens before the labels, so the label always reads a valid int index
-				// and the float label guards its own length.
+				// Clamping happens before the labels, so the label always reads a valid int index, 0
+				// when no int was found, and the float label guards its own length.
 				if(currentIndex >= (arrayOfInt.Length - 1)){
-					currentIndex = arrayOfInt.Length - 1;
+					currentIndex = Math.Max(arrayOfInt.Length - 1, 0);
 				}
 				if(arrayOfInt!=null && currentIndex < arrayOfInt.Length){
 					GUI.Label(firstNameRect, "IntInput="+arrayOfInt[currentIndex]);

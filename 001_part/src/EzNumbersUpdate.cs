@@ -217,13 +217,13 @@ public class EzNumbersUpdate : MonoBehaviour
 			arrayOfFloat = UniDDatabaseCs.GetArrayOfFloatInColumn (ddatabase, rowOfFloat);
 			arrayOfFloatKey = UniDDatabaseCs.GetArrayOfDdKeyInColumn (ddatabase, rowOfFloat);
 		} else if (searchOperation.ToString () == "Contains") {
-			// The int pattern is cast to float for the float column, so both columns are filtered
-			// by the same number, e.g. 3 becomes 3.0.
+			// The int pattern picks the rows, and the floats are read from those rows, so both
+			// lists pair up.
 			arrayOfInt = UniDDatabaseCs.GetArrayOfIntInColumnByPattern (ddatabase, rowOfInt, searchOperation, intInColumnContains);
 			arrayOfIntKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, rowOfInt, searchOperation, intInColumnContains);
 		
-			arrayOfFloat = UniDDatabaseCs.GetArrayOfFloatInColumnByPattern (ddatabase, rowOfFloat, searchOperation, (float)intInColumnContains);
-			arrayOfFloatKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, rowOfFloat, searchOperation, (float)intInColumnContains);
+			arrayOfFloat = UniDDatabaseCs.GetArrayOfFloatInColumnByDdKey (ddatabase, rowOfFloat, arrayOfIntKey);
+			arrayOfFloatKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByDdKey (ddatabase, rowOfFloat, arrayOfIntKey);
 		} else if (searchOperation.ToString () == "Between") {
 			// Between uses the ByKey lookups for values with two bounds, while keys use the
 			// BetweenKey lookups; the two must return rows in the same order.
@@ -258,7 +258,10 @@ public class EzNumbersUpdate : MonoBehaviour
 		// every reload.
 		arrayOfGuiInt = DDatabaseHelperFunctionsCs.arrayOfIntToArrayGuicontent (arrayOfInt);
 		
-		selectedCell = GUILayout.SelectionGrid (selectedCell, arrayOfGuiInt, 1);
+		int pickedCell = GUILayout.SelectionGrid (selectedCell, arrayOfGuiInt, 1);
+		// Another pick seeds the fields afresh from its own row.
+		editInProgress &= pickedCell == selectedCell;
+		selectedCell = pickedCell;
 		GUILayout.EndScrollView ();
 	
 		GUILayout.EndArea ();
@@ -292,13 +295,13 @@ public class EzNumbersUpdate : MonoBehaviour
 				//Visual Related.
 				userInputInt = GUI.TextField (textFieldRect, userInputInt);
 				if (GUI.Button (nextButtonRect, "Update Int")) {
-					// Convert.ChangeType throws on empty or non-numeric text such as "" or "1.5",
-					// and on values past the int range, and nothing here catches it.
-					int conInt = (int)System.Convert.ChangeType (userInputInt, typeof(int));
+					// Empty or non-numeric text such as "" or "1.5", or a value past the int range, is
+					// refused as a failed update.
+					int conInt;
 					
 					
 					string tempPrimKey = arrayOfIntKey [selectedCell];
-					if (UniDDatabaseCs.UpdateCell (ddatabase, tempPrimKey, conInt)) {
+					if (int.TryParse (userInputInt, out conInt) && UniDDatabaseCs.UpdateCell (ddatabase, tempPrimKey, conInt)) {
 						
 						// Clearing the selection before reloading makes the next pick read fresh
 						// values.
@@ -326,11 +329,11 @@ public class EzNumbersUpdate : MonoBehaviour
 				if (GUI.Button (lastNameButtonRect, "Update Float")) {
 					
 					// Parsing uses the current culture, so the decimal separator the user must
-					// type depends on system settings.
-					float conFloat = (float)System.Convert.ChangeType (userInputFloat, typeof(float));
+					// type depends on system settings; text that is no number is refused.
+					float conFloat;
 					
 					string tempPrimKey = arrayOfFloatKey [selectedCell];
-					if (UniDDatabaseCs.UpdateCell (ddatabase, tempPrimKey, conFloat)) {
+					if (float.TryParse (userInputFloat, out conFloat) && UniDDatabaseCs.UpdateCell (ddatabase, tempPrimKey, conFloat)) {
 
 						selectedCell = -1;
 						editInProgress = false;

@@ -129,9 +129,14 @@ public class EzPrefabSlideShow : MonoBehaviour
 		}
 		else if(searchOperation.ToString() == "Contains")
 		{
-			// Contains only fills the prefab array; positions, rotations and names stay null, and
-			// the null check in InstantiateOnePrefabs then places nothing.
+			// The pattern picks rows by their prefab; positions, rotations and names are read from
+			// the same rows.
 			arrayOfPrefab = UniDDatabaseCs.GetArrayOfPrefabInColumnByPattern (this.ddatabase, columnTitleOne, searchOperation, stringPattern);
+			string[] arrayOfPrefabKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (this.ddatabase, columnTitleOne, searchOperation, stringPattern);
+			arrayOfGuiPostion = UniDDatabaseCs.GetArrayOfPositionInColumnByDdKey (this.ddatabase, columnTitleTwo, arrayOfPrefabKey);
+			arrayOfRotation = UniDDatabaseCs.GetArrayOfRotationInColumnByDdKey (this.ddatabase, columnTitleThree, arrayOfPrefabKey);
+			
+			arrayOfGuiChessCubeName = UniDDatabaseCs.GetArrayOfTextInColumnByDdKey (ddatabaseChessCubeName, columnChessNameOne, arrayOfPrefabKey);
 		}
 		else if(searchOperation.ToString() == "Between")
 		{

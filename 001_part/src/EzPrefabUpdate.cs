@@ -213,8 +213,8 @@ public class EzPrefabUpdate : MonoBehaviour
 		
 		AllSearchOperations ();
 
-		// Only the null case is guarded; an empty array would fail on index 0.
-		if (arrayOfMainPrefab != null) {
+		// Nothing is spawned when the search found no main row.
+		if (arrayOfMainPrefab != null && arrayOfMainPrefab.Length > 0) {
 			// Row 0 of the main table is taken as the player's current model.
 			UniDDatabaseCs.InstantiateOne(arrayOfMainPrefab[0], new Vector3(0,0,0), "Player");
 		}
@@ -236,8 +236,6 @@ public class EzPrefabUpdate : MonoBehaviour
 		//Set "row of" arrays to what we need them to be by calling respected functions from UniDDatabaseCs.cs
 		if (searchOperation.ToString () == "All") {
 
-			// The main prefab array is refreshed only under All, so other operations keep whatever
-			// Start loaded.
 			arrayOfMainPrefab = UniDDatabaseCs.GetArrayOfPrefabInColumn(main_ddatabase, rowMainPrefab);
 			arrayOfMainPrefabKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumn(main_ddatabase, rowMainPrefab);
 			
@@ -257,16 +255,21 @@ public class EzPrefabUpdate : MonoBehaviour
 			// settings as the choice table.
 			arrayOfMainTexture = UniDDatabaseCs.GetArrayOfTextureInColumnByPattern(main_ddatabase, rowMainTexture, searchOperation, stringPattern);
 			arrayOfMainTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(main_ddatabase, rowMainTexture, searchOperation, stringPattern);
-			
-			arrayOfPrefab = UniDDatabaseCs.GetArrayOfPrefabInColumnByPattern (ddatabase, rowTitleOne, searchOperation, stringPattern);
-			arrayOfPrefabKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, rowTitleOne, searchOperation, stringPattern);
+			// The prefabs are read from the rows whose picture matched, so pictures and prefabs pair up.
+			arrayOfMainPrefab = UniDDatabaseCs.GetArrayOfPrefabInColumnByDdKey(main_ddatabase, rowMainPrefab, arrayOfMainTextureKeys);
+			arrayOfMainPrefabKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByDdKey(main_ddatabase, rowMainPrefab, arrayOfMainTextureKeys);
 			
 			arrayOfTextures = UniDDatabaseCs.GetArrayOfTextureInColumnByPattern (ddatabase, rowOfTexture, searchOperation, stringPattern);
 			arrayOfTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, rowOfTexture, searchOperation, stringPattern);
+			
+			arrayOfPrefab = UniDDatabaseCs.GetArrayOfPrefabInColumnByDdKey (ddatabase, rowTitleOne, arrayOfTextureKeys);
+			arrayOfPrefabKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByDdKey (ddatabase, rowTitleOne, arrayOfTextureKeys);
 		} else if (searchOperation.ToString () == "Between") {
 
 			arrayOfMainTexture = UniDDatabaseCs.GetArrayOfTextureInColumnByKey(main_ddatabase, rowMainTexture, searchOperation, lowerIntPriKey, upperIntPriKey);
 			arrayOfMainTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey(main_ddatabase, rowMainTexture, searchOperation, lowerIntPriKey, upperIntPriKey);
+			arrayOfMainPrefab = UniDDatabaseCs.GetArrayOfPrefabColumnByKey(main_ddatabase, rowMainPrefab, searchOperation, lowerIntPriKey, upperIntPriKey);
+			arrayOfMainPrefabKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey(main_ddatabase, rowMainPrefab, searchOperation, lowerIntPriKey, upperIntPriKey);
 
 			arrayOfPrefab = UniDDatabaseCs.GetArrayOfPrefabColumnByKey (ddatabase, rowTitleOne, searchOperation, lowerIntPriKey, upperIntPriKey);
 			arrayOfPrefabKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey (ddatabase, rowTitleOne, searchOperation, lowerIntPriKey, upperIntPriKey);
@@ -277,6 +280,8 @@ public class EzPrefabUpdate : MonoBehaviour
 			//Showing you how to do all application of this.
 			arrayOfMainTexture = UniDDatabaseCs.GetArrayOfTextureInColumnByKey(main_ddatabase, rowMainTexture, searchOperation, intKeyInTable);
 			arrayOfMainTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByKey(main_ddatabase, rowMainTexture, searchOperation, intKeyInTable);
+			arrayOfMainPrefab = UniDDatabaseCs.GetArrayOfPrefabColumnByKey(main_ddatabase, rowMainPrefab, searchOperation, intKeyInTable);
+			arrayOfMainPrefabKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByKey(main_ddatabase, rowMainPrefab, searchOperation, intKeyInTable);
 			
 			arrayOfPrefab = UniDDatabaseCs.GetArrayOfPrefabColumnByKey (ddatabase, rowTitleOne, searchOperation, intKeyInTable);
 			arrayOfPrefabKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByKey (ddatabase, rowTitleOne, searchOperation, intKeyInTable);
@@ -292,9 +297,8 @@ public class EzPrefabUpdate : MonoBehaviour
 	/// </summary>
 	void OnGUI ()
 	{
-		// Runs before any null check, so arrayOfMainTexture must hold at least one entry from the
-		// first frame.
-		if (UniDDatabaseCs.IsClickedGuilayoutTexture(arrayOfMainTexture[0], 150, 150) == true) {
+		// Nothing is drawn when the search found no main row.
+		if (arrayOfMainTexture.Length > 0 && UniDDatabaseCs.IsClickedGuilayoutTexture(arrayOfMainTexture[0], 150, 150) == true) {
 			showPopup = true;
 		}
 
@@ -333,8 +337,6 @@ public class EzPrefabUpdate : MonoBehaviour
 				// exists when the new one spawns.
 				UniDDatabaseCs.DestroyOne("Player");
 
-				// Reset only when the prefab write succeeds; on failure the same pick retries on
-				// every frame.
 				selectedCell = -1;
 				showPopup = false;
 				AllSearchOperations ();
@@ -343,6 +345,8 @@ public class EzPrefabUpdate : MonoBehaviour
 				UniDDatabaseCs.InstantiateOne(arrayOfMainPrefab[0], new Vector3(0,0,0), "Player");
 			} else {
 				Debug.Log ("Could not update the cell.");
+				// A failed write clears the pick too, so it is not tried again on every frame.
+				selectedCell = -1;
 			}
 		} //End of check for overflows
 

@@ -74,10 +74,11 @@ public class EzTextSlideShow : MonoBehaviour
 			GUI.Button(new Rect(300, 0, 200, 200),"LastName is Null");
 		}
 		
-		// Drawing goes ahead when either column loaded, but the clamping and counter read the
-		// first-name array alone.
+		// Drawing goes ahead when either column loaded; the clamping and counter read the first-name
+		// array, or the last-name array when the first names are missing.
 		if(arrayOfGuiFirstName!=null || arrayOfGuiLastName!=null)
 		{
+			string[] arrayOfGuiName = arrayOfGuiFirstName ?? arrayOfGuiLastName;
 			if(GUI.Button(nextButtonRect, "Next")){
 				currentIndex ++;
 			}
@@ -88,9 +89,9 @@ public class EzTextSlideShow : MonoBehaviour
 			if(currentIndex >= 0)
 			{
 				// A press can push the index one past the end, and this brings it back to the last
-				// first name within the same frame.
-				if(currentIndex >= (arrayOfGuiFirstName.Length - 1)){
-					currentIndex = arrayOfGuiFirstName.Length - 1;
+				// name within the same frame, and to 0 when no name was found.
+				if(currentIndex >= (arrayOfGuiName.Length - 1)){
+					currentIndex = Math.Max(arrayOfGuiName.Length - 1, 0);
 				}
 				if(arrayOfGuiFirstName!=null && currentIndex < arrayOfGuiFirstName.Length){
 					GUI.Label(firstNameRect, "FirstName[" + currentIndex + "]=" +arrayOfGuiFirstName[currentIndex]);
@@ -99,13 +100,13 @@ public class EzTextSlideShow : MonoBehaviour
 				if(arrayOfGuiLastName!=null && currentIndex < arrayOfGuiLastName.Length){
 					GUI.Label(lastNameRect, "LastName[" + currentIndex + "]=" +arrayOfGuiLastName[currentIndex]);
 				}
-			}else if(currentIndex >= (arrayOfGuiFirstName.Length - 1)){
-				currentIndex = arrayOfGuiFirstName.Length - 1;
+			}else if(currentIndex >= (arrayOfGuiName.Length - 1)){
+				currentIndex = arrayOfGuiName.Length - 1;
 			}else{
 				currentIndex = 0;
 			}
 			// Shows index over last index, for example "TotalName=3/9" for ten names.
-			GUI.Label(totalNamesRect, "TotalName=" + currentIndex.ToString()+ "/"+(arrayOfGuiFirstName.Length - 1).ToString()); 
+			GUI.Label(totalNamesRect, "TotalName=" + currentIndex.ToString()+ "/"+(arrayOfGuiName.Length - 1).ToString()); 
 		}
 	}
 	void AllSearchOperations()
@@ -117,10 +118,10 @@ public class EzTextSlideShow : MonoBehaviour
 		}
 		else if(searchOperation.ToString() == "Contains")
 		{
-			// The same pattern is matched against both columns, so each array is filtered
-			// separately and the two may differ in length or order.
+			// The pattern picks rows by their first name, and the last names are read from the same
+			// rows, so both arrays pair up.
 			arrayOfGuiFirstName = UniDDatabaseCs.GetArrayOfTextInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern);
-			arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByPattern(this.ddatabase, columnTitleTwo, searchOperation, stringPattern);
+			arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByDdKey(this.ddatabase, columnTitleTwo, UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern));
 		}
 		else if(searchOperation.ToString() == "Between")
 		{

@@ -230,8 +230,9 @@ public class EzTextUpdate : MonoBehaviour
 			arrayOfGuiFirstName = UniDDatabaseCs.GetArrayOfTextInColumnByPattern (ddatabase, columnFirstName, searchOperation, stringPattern);
 			arrayOfGuiFirstNameKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, columnFirstName, searchOperation, stringPattern);
 			
-			arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByPattern (ddatabase, columnLastName, searchOperation, stringPattern);
-			arrayOfGuiLastNameKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern (ddatabase, columnLastName, searchOperation, stringPattern);
+			// The last names are read from the rows whose first name matched, so both lists pair up.
+			arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByDdKey (ddatabase, columnLastName, arrayOfGuiFirstNameKey);
+			arrayOfGuiLastNameKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByDdKey (ddatabase, columnLastName, arrayOfGuiFirstNameKey);
 		} else if (searchOperation.ToString () == "Between") {
 			arrayOfGuiFirstName = UniDDatabaseCs.GetArrayOfTextInColumnBetweenKey (ddatabase, columnFirstName, searchOperation, lowerIntPriKey, upperIntPriKey);
 			arrayOfGuiFirstNameKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey (ddatabase, columnFirstName, searchOperation, lowerIntPriKey, upperIntPriKey);
@@ -270,7 +271,10 @@ public class EzTextUpdate : MonoBehaviour
 		// Fixed at 100 by 100, so long name lists scroll inside gridRect.
 		scrollPosition = GUILayout.BeginScrollView (scrollPosition, GUILayout.Width (100f), GUILayout.Height (100f));		
 		// Only first names label the grid; last names are matched to the pick by the same index.
-		selectedCell = GUILayout.SelectionGrid (selectedCell, arrayOfGuiFirstName, 1);
+		int pickedCell = GUILayout.SelectionGrid (selectedCell, arrayOfGuiFirstName, 1);
+		// Another pick seeds the fields afresh from its own row.
+		editInProgress &= pickedCell == selectedCell;
+		selectedCell = pickedCell;
 		GUILayout.EndScrollView ();
 		
 		GUILayout.EndArea ();

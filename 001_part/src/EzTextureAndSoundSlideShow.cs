@@ -60,8 +60,8 @@ public class EzTextureAndSoundSlideShow : MonoBehaviour
 		{
 			if(GUI.Button(nextButtonRect, "Next")){
 				currentIndex ++;
-				// The audio index is bounded by the texture array's length, so the audio array
-				// must be at least as long as the texture array.
+				// The audio index is bounded by the texture array's length; the audio array lists
+				// the same rows.
 				if(currentIndex < arrayOfTextures.Length)
 				{
 					// The clip is switched only when a button is pressed, so the first row's sound
@@ -87,7 +87,7 @@ public class EzTextureAndSoundSlideShow : MonoBehaviour
 				GUI.Label(textureNumberRect, currentIndex.ToString()+ "/"+(arrayOfTextures.Length - 1).ToString()); 
 				string textureName = arrayOfTextures[currentIndex].name;
 				GUI.Label(textureNameRect, "Texture Name="+textureName); 
-				// The audio array is indexed by the texture index with no length check of its own.
+				// The audio array is indexed by the texture index, as it lists the same rows.
 				string AudioName = arrayOfAudioClips[currentIndex].name;
 				GUI.Label(AudioClipNameRect, "AudioClip Name="+AudioName); 
 			}else if(currentIndex >= (arrayOfTextures.Length - 1)){
@@ -108,7 +108,8 @@ public class EzTextureAndSoundSlideShow : MonoBehaviour
 		else if(searchOperation.ToString() == "Contains")
 		{
 			arrayOfTextures = UniDDatabaseCs.GetArrayOfTextureInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern);
-			arrayOfAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByPattern(this.ddatabase, columnTitleTwo, searchOperation, stringPattern);
+			// The clips are read from the rows whose texture matched, so both arrays pair up.
+			arrayOfAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByDdKey(this.ddatabase, columnTitleTwo, UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(this.ddatabase, columnTitleOne, searchOperation, stringPattern));
 		}
 		else if(searchOperation.ToString() == "Between")
 		{

@@ -145,13 +145,18 @@ public class EzTextureAndSoundUpdate : MonoBehaviour {
 		
 			arrayOfMainTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(main_ddatabase, columnMainTexture, searchOperation, stringPattern);
 			
+			// The sounds are read from the rows whose picture matched, so pictures and sounds pair up.
+			arrayOfMainAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByDdKey(main_ddatabase, columnMainAudioClip, arrayOfMainTextureKeys);
+			
+			arrayOfMainAudioClipKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByDdKey(main_ddatabase, columnMainAudioClip, arrayOfMainTextureKeys);
+			
 			arrayOfTextures = UniDDatabaseCs.GetArrayOfTextureInColumnByPattern(ddatabase, columnOfTexture, searchOperation, stringPattern);
 			
 			arrayOfTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(ddatabase, columnOfTexture, searchOperation, stringPattern);
 			
-			arrayOfAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByPattern(ddatabase, columnOfAudioClip, searchOperation, stringPattern);
+			arrayOfAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByDdKey(ddatabase, columnOfAudioClip, arrayOfTextureKeys);
 			
-			arrayOfAudioClipKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(ddatabase, columnOfAudioClip, searchOperation, stringPattern);
+			arrayOfAudioClipKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByDdKey(ddatabase, columnOfAudioClip, arrayOfTextureKeys);
 		}
 		
 		else if(searchOperation.ToString()=="Between"){
@@ -159,6 +164,12 @@ public class EzTextureAndSoundUpdate : MonoBehaviour {
 			                                                                         lowerIntPriKey, upperIntPriKey);
 			
 			arrayOfMainTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey(main_ddatabase, columnMainTexture, searchOperation,
+			                                                                                lowerIntPriKey, upperIntPriKey);
+			
+			arrayOfMainAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByKey(main_ddatabase, columnMainAudioClip, searchOperation,
+			                                                                         lowerIntPriKey, upperIntPriKey);
+			
+			arrayOfMainAudioClipKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnBetweenKey(main_ddatabase, columnMainAudioClip, searchOperation,
 			                                                                                lowerIntPriKey, upperIntPriKey);
 			
 			arrayOfTextures = UniDDatabaseCs.GetArrayOfTextureInColumnByKey(ddatabase, columnOfTexture, searchOperation,
@@ -179,6 +190,10 @@ public class EzTextureAndSoundUpdate : MonoBehaviour {
 		
 			arrayOfMainTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByKey(main_ddatabase, columnMainTexture, searchOperation, intKeyInTable);
 			
+			arrayOfMainAudioClips = UniDDatabaseCs.GetArrayOfAudioInColumnByKey(main_ddatabase, columnMainAudioClip, searchOperation, intKeyInTable);
+			
+			arrayOfMainAudioClipKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByKey(main_ddatabase, columnMainAudioClip, searchOperation, intKeyInTable);
+			
 			arrayOfTextures = UniDDatabaseCs.GetArrayOfTextureInColumnByKey(ddatabase, columnOfTexture, searchOperation, intKeyInTable);
 			
 			arrayOfTextureKeys = UniDDatabaseCs.GetArrayOfDdKeyInColumnByKey(ddatabase, columnOfTexture, searchOperation, intKeyInTable);
@@ -191,11 +206,11 @@ public class EzTextureAndSoundUpdate : MonoBehaviour {
 	
 	/// <summary>
 	/// OnGUI can run several times per frame. Only the first row of the main table, index 0, is
-	/// shown and edited.
+	/// shown and edited; nothing is drawn when the search found no main row.
 	/// </summary>
 	void OnGUI()
 	{		
-		if(UniDDatabaseCs.IsClickedGuilayoutTexture(arrayOfMainTexture[0], 150f, 150f))
+		if(arrayOfMainTexture.Length > 0 && UniDDatabaseCs.IsClickedGuilayoutTexture(arrayOfMainTexture[0], 150f, 150f))
 		{
 			showPopup = true;
 		}		
@@ -234,9 +249,6 @@ public class EzTextureAndSoundUpdate : MonoBehaviour {
 				
 				if(UniDDatabaseCs.UpdateCellAudioClip(main_ddatabase, mainAudioKey, ddatabase, arrayOfAudioClipKeys[selectedCell]))
 				{
-					// The selection is cleared only here. If the sound copy fails, selectedCell
-					// stays set, and the copy is tried again on the next OnGUI pass while the
-					// popup is open.
 					selectedCell = -1;
 					
 					showPopup = false;
@@ -246,6 +258,9 @@ public class EzTextureAndSoundUpdate : MonoBehaviour {
 				
 				else{
 					Debug.Log("Could not update the cell.");
+					// A failed copy clears the selection too, so it is not applied again
+					// without a new choice.
+					selectedCell = -1;
 				}
 				
 			}

@@ -14,9 +14,10 @@ public class SetRenderQueue : MonoBehaviour {
 			if(applyToChildren)
 			{
 				// Enumerating the transform visits direct children only, so grandchildren keep
-				// their queue.
+				// their queue; a child with no renderer or material is passed over.
 				foreach(Transform t in transform){
-					t.GetComponent<Renderer>().sharedMaterial.renderQueue = queue;
+					if(t.GetComponent<Renderer>() && t.GetComponent<Renderer>().sharedMaterial)
+						t.GetComponent<Renderer>().sharedMaterial.renderQueue = queue;
 				}
 			}else{
 				print("No renderer found on this GameObject. Check the applyToChildren box to apply settings to children "+gameObject.name);

@@ -108,6 +108,21 @@ public class UniDDatabaseCs : MonoBehaviour {
 	}
 
 	/// <summary>
+	/// The rows that ddKeys name, in their order, by the row's key alone, so the keys that one column's
+	/// search gave read the same rows of another column, or of another table; null as Search is.
+	/// </summary>
+	private static List<string[]> ByDdKeys(TextAsset ddatabase, string columnName, string[] ddKeys)
+	{
+		List<string[]> all = All(ddatabase, columnName);
+		if(all == null || ddKeys == null)
+			return null;
+		List<string[]> found = new List<string[]>();
+		foreach(string ddKey in ddKeys)
+			found.AddRange(all.FindAll(cell => cell[0].Split(':')[0] == ddKey.Split(':')[0]));
+		return found;
+	}
+
+	/// <summary>
 	/// A number pattern is matched by its text, 3.5f as "3.5".
 	/// </summary>
 	private static List<string[]> ByPattern(TextAsset ddatabase, string columnName, Enum searchOperation, object pattern)
@@ -182,6 +197,8 @@ public class UniDDatabaseCs : MonoBehaviour {
 
 	public static string[] GetArrayOfTextInColumnBetweenKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Texts(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
 
+	public static string[] GetArrayOfTextInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Texts(ByDdKeys(ddatabase, columnName, ddKeys)); }
+
 	public static int[] GetArrayOfIntInColumn(TextAsset ddatabase, string columnName) { return Ints(All(ddatabase, columnName)); }
 
 	public static int[] GetArrayOfIntInColumnByPattern(TextAsset ddatabase, string columnName, Enum searchOperation, int intPattern) { return Ints(ByPattern(ddatabase, columnName, searchOperation, intPattern)); }
@@ -197,6 +214,8 @@ public class UniDDatabaseCs : MonoBehaviour {
 	public static float[] GetArrayOfFloatInColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int intKeyInTable) { return Floats(ByKey(ddatabase, columnName, searchOperation, intKeyInTable, intKeyInTable)); }
 
 	public static float[] GetArrayOfFloatInColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Floats(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
+
+	public static float[] GetArrayOfFloatInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Floats(ByDdKeys(ddatabase, columnName, ddKeys)); }
 
 	public static bool[] GetArrayOfBoolInColumn(TextAsset ddatabase, string columnName) { return Bools(All(ddatabase, columnName)); }
 
@@ -244,6 +263,8 @@ public class UniDDatabaseCs : MonoBehaviour {
 
 	public static AudioClip[] GetArrayOfAudioInColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Audios(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
 
+	public static AudioClip[] GetArrayOfAudioInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Audios(ByDdKeys(ddatabase, columnName, ddKeys)); }
+
 	public static GameObject[] GetArrayOfPrefabInColumn(TextAsset ddatabase, string columnName) { return Prefabs(All(ddatabase, columnName)); }
 
 	public static GameObject[] GetArrayOfPrefabInColumnByPattern(TextAsset ddatabase, string columnName, Enum searchOperation, string stringPattern) { return Prefabs(ByPattern(ddatabase, columnName, searchOperation, stringPattern)); }
@@ -252,17 +273,23 @@ public class UniDDatabaseCs : MonoBehaviour {
 
 	public static GameObject[] GetArrayOfPrefabColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Prefabs(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
 
+	public static GameObject[] GetArrayOfPrefabInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Prefabs(ByDdKeys(ddatabase, columnName, ddKeys)); }
+
 	public static Vector3[] GetArrayOfPositionInColumn(TextAsset ddatabase, string columnName) { return Positions(All(ddatabase, columnName)); }
 
 	public static Vector3[] GetArrayOfPositionColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int intKeyInTable) { return Positions(ByKey(ddatabase, columnName, searchOperation, intKeyInTable, intKeyInTable)); }
 
 	public static Vector3[] GetArrayOfPositionColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Positions(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
 
+	public static Vector3[] GetArrayOfPositionInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Positions(ByDdKeys(ddatabase, columnName, ddKeys)); }
+
 	public static Quaternion[] GetArrayOfRotationInColumn(TextAsset ddatabase, string columnName) { return Rotations(All(ddatabase, columnName)); }
 
 	public static Quaternion[] GetArrayOfRotationColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int intKeyInTable) { return Rotations(ByKey(ddatabase, columnName, searchOperation, intKeyInTable, intKeyInTable)); }
 
 	public static Quaternion[] GetArrayOfRotationColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Rotations(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
+
+	public static Quaternion[] GetArrayOfRotationInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Rotations(ByDdKeys(ddatabase, columnName, ddKeys)); }
 
 	public static string[] GetArrayOfWwwAddressInColumn(TextAsset ddatabase, string columnName) { return Texts(All(ddatabase, columnName)); }
 
@@ -283,6 +310,9 @@ public class UniDDatabaseCs : MonoBehaviour {
 	public static string[] GetArrayOfDdKeyInColumnByKey(TextAsset ddatabase, string columnName, Enum searchOperation, int intKeyInTable) { return Keys(ByKey(ddatabase, columnName, searchOperation, intKeyInTable, intKeyInTable)); }
 
 	public static string[] GetArrayOfDdKeyInColumnBetweenKey(TextAsset ddatabase, string columnName, Enum searchOperation, int lowerIntPriKey, int upperIntPriKey) { return Keys(ByKey(ddatabase, columnName, searchOperation, lowerIntPriKey, upperIntPriKey)); }
+
+
+	public static string[] GetArrayOfDdKeyInColumnByDdKey(TextAsset ddatabase, string columnName, string[] ddKeys) { return Keys(ByDdKeys(ddatabase, columnName, ddKeys)); }
 
 
 	//6. Writing
