@@ -270,6 +270,8 @@ namespace UnityEngine
 			return r.handle;
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner) => routines.RemoveAll(r => r.owner == owner);
+
 		static void Advance(Routine r)
 		{
 			while (r.stack.Count > 0)
