@@ -379,6 +379,22 @@ public class DemoTests : EngineTest
 	}
 
 	[Fact]
+	public void CrossfadeOfAShortClipStopsTheFadeStillRunning()
+	{
+		Scenes.StartDemo("CarMotionAudio_UniDDatabase");
+		var car = Host.Find("Car_1").GetComponent<CarMotionAudio_UniDDatabase>();
+		car.ddatabase = new TextAsset("cars", Resources.Load<TextAsset>("cars").text.Replace("engine_idle", "hello"));
+		Host.Step();
+		StepUntil(() => car.crossFadeAudioSource.isPlaying);
+		StepUntil(() => car.locomotionAudioSource.time < 0.1f);
+		for (float v = 0; car.locomotionAudioSource.time < 0.3f; v = car.locomotionAudioSource.volume)
+		{
+			Host.Step();
+			Assert.True(car.locomotionAudioSource.volume >= v);
+		}
+	}
+
+	[Fact]
 	public void D14_RenderQueueOfTheRendererOrOfEachChild()
 	{
 		Demo<SetRenderQueue>("Water");

@@ -687,7 +687,8 @@ public void Update () {
 
 	/// <summary>
 	/// Starts nextAudioClip from the beginning on the incoming source, makes that source the
-	/// pitched one and launches the volume fade, with activeAudioSource as the one faded out.
+	/// pitched one and launches the volume fade, with activeAudioSource as the one faded out; a
+	/// fade still running from a short clip's previous crossfade is stopped first.
 	/// </summary>
 	private void CrossFadeSameAudioClips(AudioSource activeAudioSource, AudioSource crossfadeAudioSource,AudioClip nextAudioClip){
 			
@@ -700,6 +701,8 @@ public void Update () {
 			crossfadeAudioSource.volume = 0.0f;
 			
 			crossfadeAudioSource.Play();
+			
+			StopAllCoroutines();//a fade still running would write opposite volumes to the same sources
 			
 			StartCoroutine(CrossFadeAudioClipLogic(activeAudioSource,crossfadeAudioSource));
 }
