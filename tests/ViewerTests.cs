@@ -169,6 +169,9 @@ public class ViewerTests : EngineTest
 		Host.Step();
 		Host.MouseDown();
 		Host.Step();
+		Host.MouseMove(900, 40);
+		Host.Step();
+		Assert.Equal("", legendav2.legenda2);
 		Host.MouseMove(Probe("osso 2").x, Probe("osso 2").y);
 		Host.Step();
 		Assert.Equal("osso 2", legendav2.legenda2);
@@ -179,6 +182,7 @@ public class ViewerTests : EngineTest
 		Host.Step();
 		Assert.Equal("", legendav2.legenda2);
 		Assert.Equal("osso", Mat("osso 2"));
+		Assert.DoesNotContain(Host.Logs, l => l.Contains("Exception"));
 		Press(At("osso 1"));
 		Assert.True(Shown("marcador") && Shown("osso 1"));
 		Press(At("osso 1"));

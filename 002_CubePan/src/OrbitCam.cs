@@ -109,9 +109,9 @@ public class OrbitCam : MonoBehaviour
             }
             else 
             {
-                // Assumes alvo and alvo2 are already assigned.
-                alvo.SendMessage("voltacor", 0);
-                alvo2.SendMessage("voltacor", 0);
+                // alvo and alvo2 are empty until the probe first hits a part.
+                if (alvo) { alvo.SendMessage("voltacor", 0); };
+                if (alvo2) { alvo2.SendMessage("voltacor", 0); };
                 legendav2.legenda2 = "";
             }
         }
@@ -176,8 +176,8 @@ public class OrbitCam : MonoBehaviour
     
     public void LateUpdate()
     {
-        // When the hovered part changed, the previous one receives voltacor.
-        if (alvo != alvo2) { alvo2.SendMessage("voltacor", 0); };
+        // When the hovered part changed, the previous one, if any, receives voltacor.
+        if (alvo != alvo2 && alvo2) { alvo2.SendMessage("voltacor", 0); };
     }
     
     void Awake () { Main (); }
