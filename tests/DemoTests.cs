@@ -66,6 +66,9 @@ public class DemoTests : EngineTest
 		numbers.intInColumnContains = 99;
 		Host.Step(2);
 		Click("Next");
+		Scenes.StartDemo("EzTextureAndSoundSlideShow");
+		Host.Find("EzTextureAndSoundSlideShow").GetComponent<EzTextureAndSoundSlideShow>().columnAudioClips = 9;
+		Host.Step(2);
 		Assert.False(Failed());
 	}
 

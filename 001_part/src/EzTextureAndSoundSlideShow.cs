@@ -56,7 +56,8 @@ public class EzTextureAndSoundSlideShow : MonoBehaviour
 	
 	void OnGUI()
 	{
-		if(arrayOfTextures!=null || arrayOfAudioClips!=null)
+		// Every row reads both arrays, so nothing is drawn while either column is missing.
+		if(arrayOfTextures!=null && arrayOfAudioClips!=null)
 		{
 			if(GUI.Button(nextButtonRect, "Next")){
 				currentIndex ++;
