@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -44,16 +43,12 @@ public class Listener : MonoBehaviour
     {
         // Start of this drag step: with pos (110,50) and delta (10,0), oldPos is (100,50).
         Vector3 oldPos = (Vector3)(info.pos - info.delta);
-        Debug.Log(
-            RuntimeServices.op_Addition(
-                RuntimeServices.op_Addition(
-                    RuntimeServices.op_Addition("user is dragging on screen from ", oldPos), " to "), info.pos));
+        Debug.Log("user is dragging on screen from " + oldPos + " to " + info.pos);
     }
 
     public virtual void OnDraggingStart(DragInfo info)
     {
-        Debug.Log(
-            RuntimeServices.op_Addition("A drag event with ", info.fingerCount) + " finger(s) has been detected");
+        Debug.Log("A drag event with " + info.fingerCount + " finger(s) has been detected");
     }
 
     public virtual void OnPinch(PinchInfo pinfo)

@@ -195,11 +195,11 @@ public class botaoCirculacao : MonoBehaviour {
 				(i9.GetComponent<Collider>()).enabled = false;
 			}
 			// searchV2.target is dereferenced only when realtag matches one of the three tags.
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(searchV2.realtag, "venoso"))
+			if (searchV2.realtag == "venoso")
 			(searchV2.target.GetComponent<Renderer>()).material = this.mat;
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(searchV2.realtag, "arterial"))
+			if (searchV2.realtag == "arterial")
 			(searchV2.target.GetComponent<Renderer>()).material = this.mat2;
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(searchV2.realtag, "coracao"))
+			if (searchV2.realtag == "coracao")
 			(searchV2.target.GetComponent<Renderer>()).material = this.mat3;
 			botaoCirculacao.search = 0;
 			this.btnCirculacao = 0;

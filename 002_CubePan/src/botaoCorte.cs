@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Toggles colliders on the cross-section objects for the current language. corte is static, so
@@ -60,11 +59,11 @@ public class botaoCorte : MonoBehaviour {
 	/// <summary>
 	/// For an unknown language, cortes keeps its previous array, so the last found set is toggled.
 	/// </summary>
-	public virtual void hide (object idioma2)
+	public virtual void hide (string idioma2)
 	{
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "br"))
+		if (idioma2 == "br")
 		this.cortes = GameObject.FindGameObjectsWithTag("cortebr");
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "us"))
+		if (idioma2 == "us")
 		this.cortes = GameObject.FindGameObjectsWithTag("corteus");
 		int index = 0;
 		GameObject[] items = this.cortes;
@@ -76,11 +75,11 @@ public class botaoCorte : MonoBehaviour {
 		}
 	}
 	
-	public virtual void show (object idioma2)
+	public virtual void show (string idioma2)
 	{
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "br"))
+		if (idioma2 == "br")
 		this.cortes = GameObject.FindGameObjectsWithTag("cortebr");
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(idioma2, "us"))
+		if (idioma2 == "us")
 		this.cortes = GameObject.FindGameObjectsWithTag("corteus");
 		int index = 0;
 		GameObject[] items = this.cortes;

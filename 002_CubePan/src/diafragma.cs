@@ -1,7 +1,4 @@
 using System;
-using UnityScript.Lang;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
-using UnityObject = UnityEngine.Object;
 
 [Serializable]
 public class diafragma : UnityEngine.MonoBehaviour

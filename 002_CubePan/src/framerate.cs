@@ -1,7 +1,4 @@
 using System;
-using UnityScript.Lang;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
-using UnityObject = UnityEngine.Object;
 
 [Serializable]
 public class framerate : UnityEngine.MonoBehaviour
@@ -22,7 +19,7 @@ public class framerate : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (!((bool)GetComponent<UnityEngine.GUIText>()))
+		if (!GetComponent<UnityEngine.GUIText>())
 		{
 			UnityEngine.MonoBehaviour.print("FramesPerSecond needs a GUIText component!");
 			enabled = false;
@@ -42,7 +39,7 @@ public class framerate : UnityEngine.MonoBehaviour
 		// restarts the window.
 		if (!(timeleft > 0f))
 		{
-			GetComponent<UnityEngine.GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Framerate:", (accum / frames).ToString("f2"));
+			GetComponent<UnityEngine.GUIText>().text = "Framerate:" + (accum / frames).ToString("f2");
 			framerate2 = (int)(accum / frames);
 			co = (accum / frames);
 			timeleft = updateInterval;

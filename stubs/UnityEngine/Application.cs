@@ -84,9 +84,3 @@ namespace UnityEngine.SceneManagement
 	/// <summary>Only holds the namespace that scripts import.</summary>
 	internal static class NamespaceHolder { }
 }
-
-namespace UnityScript.Lang
-{
-	/// <summary>Only holds the namespace that scripts import.</summary>
-	internal static class NamespaceHolder { }
-}

@@ -450,7 +450,7 @@ namespace UnityEngine
 			Logs.Clear(); OpenedUrls.Clear(); QuitRequested = false;
 			DeltaTime = 1 / 60f;
 			Time.Reset(); Input.Reset(); GUI.Reset(); PlayerPrefs.Reset(); Resources.cache.Clear();
-			var types = typeof(Host).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters && !(t.Namespace ?? "").StartsWith("UnityEngine") && !(t.Namespace ?? "").StartsWith("UnityScript")).ToList();
+			var types = typeof(Host).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters && !(t.Namespace ?? "").StartsWith("UnityEngine")).ToList();
 			foreach (var t in types)
 				foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
