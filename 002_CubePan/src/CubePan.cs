@@ -32,7 +32,7 @@ using UnityEngine;
                 float x1 = 0;
                 var speed = 0.10f;
                 // The pan is opposite to the mouse movement, 0.1 units per axis unit.
-                x1 += Input.GetAxis("Mouse X") * (0 - speed);
+                x1 += Input.GetAxis("Mouse X") * -speed;
                 if (!(Input.GetAxis("Mouse X") >= 0)) {
                     this.transform.Translate(new Vector3(1, 0, 0) * x1, Camera.main.transform);
                 }
@@ -42,7 +42,7 @@ using UnityEngine;
                 x1 = 0;
                 float y = 0;
                 var speed1 = 0.10f;
-                y += Input.GetAxis("Mouse Y") * (0 - speed1);
+                y += Input.GetAxis("Mouse Y") * -speed1;
                 if (!(Input.GetAxis("Mouse Y") <= 0)) {
                     this.transform.Translate(new Vector3(0, 1, 0) * y, Camera.main.transform);
                 }
@@ -55,9 +55,9 @@ using UnityEngine;
                     clamped.y = 4;
                     this.transform.position = clamped;
                 }
-                if (!(this.transform.position.y >= (0 - 7))) {
+                if (!(this.transform.position.y >= -7)) {
                     var clamped = this.transform.position;
-                    clamped.y = (0 - 7);
+                    clamped.y = -7;
                     this.transform.position = clamped;
                 }
                 if (!(this.transform.position.x <= 2)) {
@@ -65,9 +65,9 @@ using UnityEngine;
                     clamped.x = 2;
                     this.transform.position = clamped;
                 }
-                if (!(this.transform.position.x >= (0 - 3))) {
+                if (!(this.transform.position.x >= -3)) {
                     var clamped = this.transform.position;
-                    clamped.x = (0 - 3);
+                    clamped.x = -3;
                     this.transform.position = clamped;
                 }
                 y = 0;

@@ -42,7 +42,7 @@ public class Listener : MonoBehaviour
     public virtual void OnDragging(DragInfo info)
     {
         // Start of this drag step: with pos (110,50) and delta (10,0), oldPos is (100,50).
-        Vector3 oldPos = (Vector3)(info.pos - info.delta);
+        Vector3 oldPos = info.pos - info.delta;
         Debug.Log("user is dragging on screen from " + oldPos + " to " + info.pos);
     }
 

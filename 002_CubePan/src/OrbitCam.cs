@@ -30,20 +30,20 @@ public class OrbitCam : MonoBehaviour
     /// </summary>
     public void OnEnable()
     {
-        (global::IT_Gesture.onDraggingE) += new global::IT_Gesture.DraggingHandler(this.OnDragging);
-        (global::IT_Gesture.onPinchE) += new global::IT_Gesture.PinchHandler(this.OnPinch);
-        (global::IT_Gesture.onMFDraggingE) += new global::IT_Gesture.MFDraggingHandler(this.OnMFDragging);
-        (global::IT_Gesture.onMultiTapE) += new global::IT_Gesture.MultiTapHandler(this.OnMultiTap);
-        (global::IT_Gesture.onLongTapE) += new global::IT_Gesture.LongTapHandler(this.OnLongTap);
+        IT_Gesture.onDraggingE += OnDragging;
+        IT_Gesture.onPinchE += OnPinch;
+        IT_Gesture.onMFDraggingE += OnMFDragging;
+        IT_Gesture.onMultiTapE += OnMultiTap;
+        IT_Gesture.onLongTapE += OnLongTap;
     }
     
     public void OnDisable()
     {
-        (global::IT_Gesture.onDraggingE) -= new global::IT_Gesture.DraggingHandler(this.OnDragging);
-        (global::IT_Gesture.onPinchE) -= new global::IT_Gesture.PinchHandler(this.OnPinch);
-        (global::IT_Gesture.onMFDraggingE) -= new global::IT_Gesture.MFDraggingHandler(this.OnMFDragging);
-        (global::IT_Gesture.onMultiTapE) -= new global::IT_Gesture.MultiTapHandler(this.OnMultiTap);
-        (global::IT_Gesture.onLongTapE) -= new global::IT_Gesture.LongTapHandler(this.OnLongTap);
+        IT_Gesture.onDraggingE -= OnDragging;
+        IT_Gesture.onPinchE -= OnPinch;
+        IT_Gesture.onMFDraggingE -= OnMFDragging;
+        IT_Gesture.onMultiTapE -= OnMultiTap;
+        IT_Gesture.onLongTapE -= OnLongTap;
     }
     
     public void Update()
@@ -53,16 +53,16 @@ public class OrbitCam : MonoBehaviour
         alvo2 = alvo;
         // Zoom velocity moves dist by 1% per second; at 60 fps a zoomSpeed of 100 adds about
         // 0.0167 per frame, and the result is kept between -15 and -0.5.
-        dist += ((Time.deltaTime * zoomSpeed) * ((float)0.01));
-        dist = Mathf.Clamp(dist, -15, ((float)-0.5));
-        Quaternion rotation = Quaternion.Euler(orbitSpeed.y, orbitSpeed.x, (float)0);
+        dist += ((Time.deltaTime * zoomSpeed) * 0.01f);
+        dist = Mathf.Clamp(dist, -15, -0.5f);
+        Quaternion rotation = Quaternion.Euler(orbitSpeed.y, orbitSpeed.x, 0);
         Vector3 position = ((rotation * new Vector3(0, 0, dist)) + target.position);
         transform.position = center;
         // Drag velocity accumulates into the static angles, with pitch inverted and scaled, so a
         // 10-pixel vertical delta lowers pitch by 8 degrees.
         YawAngle += orbitSpeed.x;
-        PitchAngle -= ((float)orbitSpeed.y * ((float)0.8));
-        rotation = Quaternion.Euler(PitchAngle, YawAngle, (float)0);
+        PitchAngle -= (orbitSpeed.y * 0.8f);
+        rotation = Quaternion.Euler(PitchAngle, YawAngle, 0);
         // A negative dist places the camera behind the target along its local z axis; at zero
         // angles and dist -10, it sits 10 units toward -z from the target, facing it.
         position = ((rotation * new Vector3(0, 0, dist)) + target.position);
@@ -70,11 +70,11 @@ public class OrbitCam : MonoBehaviour
         transform.position = position;
         // Per-frame damping; at 60 fps the factor is 0.85, so orbit velocity falls below 10%
         // within about a quarter second.
-        orbitSpeed *= ((float)1 - (Time.deltaTime * 9));
-        rotateSpeed *= ((float)1 - (Time.deltaTime * 10));
+        orbitSpeed *= (1 - (Time.deltaTime * 9));
+        rotateSpeed *= (1 - (Time.deltaTime * 10));
         // Scroll input adds to the same zoom velocity that pinch subtracts from.
         zoomSpeed += (Input.GetAxis("Mouse ScrollWheel") * 500 * zoomSpeedModifier);
-        zoomSpeed *= ((float)1 - (Time.deltaTime * 8));
+        zoomSpeed *= (1 - (Time.deltaTime * 8));
         // Auto-rotation modes turn yaw by 8 or 60 degrees per second.
         if (botaoRotate.rotate == 1) { YawAngle -= (8 * Time.deltaTime); };
         if (botaoRotate.rotate == 2) { YawAngle -= (60 * Time.deltaTime); };
@@ -99,7 +99,7 @@ public class OrbitCam : MonoBehaviour
                     alvo = hit.collider.gameObject;
                     // Every hit object must carry a legendav4 component, whose text becomes the
                     // shared caption.
-                    legendav2.legenda2 = ((legendav4)alvo.gameObject.GetComponent(typeof(legendav4))).text;
+                    legendav2.legenda2 = alvo.GetComponent<legendav4>().text;
                     // Parts tagged "select" keep their material; cortebr and corteus parts are
                     // made visible on hover.
                     if (alvo.tag != "select") { alvo.GetComponent<Renderer>().material = matrollover; };

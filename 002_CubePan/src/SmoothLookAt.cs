@@ -22,7 +22,7 @@ public class SmoothLookAt : MonoBehaviour {
 	{
 		print(MouseOrbitPan.mytarget);
 		
-		if ((bool) MouseOrbitPan.mytarget)
+		if (MouseOrbitPan.mytarget)
 		{
 			if (this.smooth)
 			{
@@ -40,7 +40,7 @@ public class SmoothLookAt : MonoBehaviour {
 	
 	public virtual void Start()
 	{
-		if ((bool) this.GetComponent<Rigidbody>())
+		if (this.GetComponent<Rigidbody>())
 		{
 			this.GetComponent<Rigidbody>().freezeRotation = true;
 		}

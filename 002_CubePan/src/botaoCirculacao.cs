@@ -60,7 +60,7 @@ public class botaoCirculacao : MonoBehaviour {
 		this.rotulo = this.rotulofr;
 		// Set by circula while it restores materials across several frames.
 		if (botaoCirculacao.aguarde == 1)
-		GUI.TextArea(new Rect((((int)Screen.width) * 0.5f) + 10, (((int)Screen.height) * 0.5f) - 5, ((int)150), ((int)22)), "Aguarde | Wait");
+		GUI.TextArea(new Rect(Screen.width * 0.5f + 10, Screen.height * 0.5f - 5, 150, 22), "Aguarde | Wait");
 		if (onScreenControl.showControls == 1)
 		{
 			// The button is only drawn and tested when the state matches, so one click advances
@@ -243,7 +243,7 @@ public class botaoCirculacao : MonoBehaviour {
 		}
 		// Shows the tooltip beside the mouse; screen y is flipped because GUI y runs downward.
 		if (GUI.tooltip != string.Empty)
-		GUI.TextArea(new Rect(((Input.mousePosition).x) + 10, (((int)Screen.height) - ((Input.mousePosition).y)) - 5, ((int)210), ((int)22)), GUI.tooltip);
+		GUI.TextArea(new Rect(Input.mousePosition.x + 10, Screen.height - Input.mousePosition.y - 5, 210, 22), GUI.tooltip);
 	}
 	
 	/// <summary>

@@ -18,7 +18,7 @@ public class botaoCorte : MonoBehaviour {
 		if (botaoCorte.corte == 0)
 		{
 			// Placed 495 px from the right edge at fixed size, not scaled by dsx/dsy.
-			if (GUI.Button(new Rect(((int)Screen.width) - 495, 10, 30, 25), "0"))
+			if (GUI.Button(new Rect(Screen.width - 495, 10, 30, 25), "0"))
 			{
 				botaoCorte.corte = 1;
 				// Only "br" and "us" have cut tags; with other languages the state flips but no
@@ -31,7 +31,7 @@ public class botaoCorte : MonoBehaviour {
 		}
 		if (botaoCorte.corte == 1)
 		{
-			if (GUI.Button(new Rect(((int)Screen.width) - 495, 10, 30, 25), "1"))
+			if (GUI.Button(new Rect(Screen.width - 495, 10, 30, 25), "1"))
 			{
 				botaoCorte.corte = 0;
 				if (idioma.cq == "br")

@@ -102,7 +102,7 @@ public class botaoPele : MonoBehaviour
 		{
 			// States cycle 2 -> 0 -> 1 -> 3 -> 2. Only one branch draws per pass because each
 			// click changes btnPele before the next check, so a single click advances one step.
-			if (btnPele == 0 && GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)43 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), " : " + rotulo))
+			if (btnPele == 0 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), " : " + rotulo))
 			{
 				GameObject[] skinParts = estados;
 				foreach (GameObject gameObject in skinParts)
@@ -123,7 +123,7 @@ public class botaoPele : MonoBehaviour
 			}
 			// Moving from hidden to the cut state restores the tail and hair, then cortecarne
 			// brings back the skin with the cut texture.
-			if (btnPele == 1 && GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)43 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), "   " + rotulo))
+			if (btnPele == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
 			{
 				GameObject[] tailParts = estados2;
 				foreach (GameObject gameObject4 in tailParts)
@@ -142,7 +142,7 @@ public class botaoPele : MonoBehaviour
 			}
 			// The full-skin state turns off the colliders of both cut sets, so the cut overlays no
 			// longer take clicks.
-			if (btnPele == 3 && GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)43 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), "::: " + rotulo))
+			if (btnPele == 3 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "::: " + rotulo))
 			{
 				GameObject[] skinParts = estados;
 				foreach (GameObject gameObject6 in skinParts)
@@ -175,7 +175,7 @@ public class botaoPele : MonoBehaviour
 				btnPele = 2;
 			}
 			// From full skin to x-ray only the material is swapped; the renderers stay on.
-			if (btnPele == 2 && GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)43 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), ":: " + rotulo))
+			if (btnPele == 2 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), ":: " + rotulo))
 			{
 				GameObject[] skinParts = estados;
 				foreach (GameObject gameObject11 in skinParts)
@@ -221,7 +221,7 @@ public class botaoPele : MonoBehaviour
 		// counted from the bottom, so it is flipped with Screen.height.
 		if (GUI.tooltip != string.Empty)
 		{
-			GUI.TextArea(new Rect(Input.mousePosition.x + 10f, (float)Screen.height - Input.mousePosition.y - 5f, (float)210, (float)22), GUI.tooltip);
+			GUI.TextArea(new Rect(Input.mousePosition.x + 10f, Screen.height - Input.mousePosition.y - 5f, 210, 22), GUI.tooltip);
 		}
 	}
 

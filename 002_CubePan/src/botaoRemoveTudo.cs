@@ -79,11 +79,11 @@ public class botaoRemoveTudo : MonoBehaviour
 		}
 		// Toggle between subtitles and rotation. It is drawn even when showControls is off, and
 		// its x position is measured from the right edge.
-		if (R1f == 1 && GUI.Button(new Rect((float)Screen.width - (float)215 * onScreenControl.dsm, (float)10, (float)75 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), subtitles))
+		if (R1f == 1 && GUI.Button(new Rect(Screen.width - 215 * onScreenControl.dsm, 10, 75 * onScreenControl.dsm, 35 * onScreenControl.dsm), subtitles))
 		{
 			R1f = 0;
 		}
-		if (R1f == 0 && GUI.Button(new Rect((float)Screen.width - (float)215 * onScreenControl.dsm, (float)10, (float)75 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), rotation))
+		if (R1f == 0 && GUI.Button(new Rect(Screen.width - 215 * onScreenControl.dsm, 10, 75 * onScreenControl.dsm, 35 * onScreenControl.dsm), rotation))
 		{
 			R1f = 1;
 		}
@@ -92,7 +92,7 @@ public class botaoRemoveTudo : MonoBehaviour
 			// The first press sets most systems to search 1, the second to search 2. Each system
 			// handles the request on its own next OnGUI. Skin always gets 1 and the musculature
 			// always gets 2.
-			if (button == 0 && GUI.Button(new Rect((float)Screen.width - (float)345 * onScreenControl.dsm, (float)10, (float)40 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), texremove))
+			if (button == 0 && GUI.Button(new Rect(Screen.width - 345 * onScreenControl.dsm, 10, 40 * onScreenControl.dsm, 35 * onScreenControl.dsm), texremove))
 			{
 				botaoPele.search = 1;
 				botaoMusculatura.search = 2;
@@ -105,7 +105,7 @@ public class botaoRemoveTudo : MonoBehaviour
 				botaoLinfatico.search = 1;
 				button = 1;
 			}
-			if (button == 1 && GUI.Button(new Rect((float)Screen.width - (float)345 * onScreenControl.dsm, (float)10, (float)40 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), texremove))
+			if (button == 1 && GUI.Button(new Rect(Screen.width - 345 * onScreenControl.dsm, 10, 40 * onScreenControl.dsm, 35 * onScreenControl.dsm), texremove))
 			{
 				botaoPele.search = 1;
 				botaoMusculatura.search = 2;

@@ -94,7 +94,7 @@ public class botaoRespiratorio : MonoBehaviour
 				estados3 = GameObject.FindGameObjectsWithTag("laringe");
 				estados4 = GameObject.FindGameObjectsWithTag("laringe2");
 				estados5 = GameObject.FindGameObjectsWithTag("diafragma");
-				if (GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)220 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), " : " + rotulo))
+				if (GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), " : " + rotulo))
 				{
 					GameObject[] lungParts = estados;
 					foreach (GameObject gameObject in lungParts)
@@ -126,7 +126,7 @@ public class botaoRespiratorio : MonoBehaviour
 			}
 			// Restores all five groups. Laringe2 shares mat3 with laringe because Main captures no
 			// separate material for it.
-			if (myVariable == 1 && GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)220 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), "   " + rotulo))
+			if (myVariable == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
 			{
 				GameObject[] lungParts = estados;
 				foreach (GameObject gameObject6 in lungParts)
@@ -173,7 +173,7 @@ public class botaoRespiratorio : MonoBehaviour
 				estados2 = GameObject.FindGameObjectsWithTag("traqueia");
 				estados3 = GameObject.FindGameObjectsWithTag("laringe");
 				estados5 = GameObject.FindGameObjectsWithTag("diafragma");
-				if (GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)220 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), ":: " + rotulo))
+				if (GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), ":: " + rotulo))
 				{
 					GameObject[] larynxParts = estados3;
 					foreach (GameObject gameObject11 in larynxParts)
@@ -199,7 +199,7 @@ public class botaoRespiratorio : MonoBehaviour
 			// When the skin is in full state (btnPele 2), this step does not go to x-ray itself.
 			// It sends search requests to the skin and the other systems and leaves myVariable at
 			// 3.
-			if (myVariable == 3 && GUI.Button(new Rect((float)10 * onScreenControl.dsx, (float)220 * onScreenControl.dsy, (float)110 * onScreenControl.dsx, (float)50 * onScreenControl.dsy), "::: " + rotulo))
+			if (myVariable == 3 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "::: " + rotulo))
 			{
 				if (botaoPele.btnPele == 2)
 				{

@@ -19,15 +19,15 @@ public class botaoRotate : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		if (rotate == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)Screen.width - (float)302 * onScreenControl.dsm, (float)10, (float)40 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), rotate0))
+		if (rotate == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect(Screen.width - 302 * onScreenControl.dsm, 10, 40 * onScreenControl.dsm, 35 * onScreenControl.dsm), rotate0))
 		{
 			rotate = 1;
 		}
-		if (rotate == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)Screen.width - (float)302 * onScreenControl.dsm, (float)10, (float)40 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), rotate1))
+		if (rotate == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect(Screen.width - 302 * onScreenControl.dsm, 10, 40 * onScreenControl.dsm, 35 * onScreenControl.dsm), rotate1))
 		{
 			rotate = 2;
 		}
-		if (rotate == 2 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)Screen.width - (float)302 * onScreenControl.dsm, (float)10, (float)40 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), rotate2))
+		if (rotate == 2 && onScreenControl.showControls == 1 && GUI.Button(new Rect(Screen.width - 302 * onScreenControl.dsm, 10, 40 * onScreenControl.dsm, 35 * onScreenControl.dsm), rotate2))
 		{
 			rotate = 0;
 		}

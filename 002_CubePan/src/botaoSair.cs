@@ -13,7 +13,7 @@ public class botaoSair : MonoBehaviour
 	{
 		GUI.skin = myskin;
 		// Always drawn, even when showControls is off.
-		if (GUI.Button(new Rect((float)Screen.width - (float)40 * onScreenControl.dsm, (float)10, (float)35 * onScreenControl.dsm, (float)35 * onScreenControl.dsm), "X"))
+		if (GUI.Button(new Rect(Screen.width - 40 * onScreenControl.dsm, 10, 35 * onScreenControl.dsm, 35 * onScreenControl.dsm), "X"))
 		{
 			Application.Quit();
 		}

@@ -12,7 +12,7 @@ public class legendaAmostra : MonoBehaviour
 
     public float doubleclickTime = 1;
 
-    private float clickTime = (0 - 999);
+    private float clickTime = -999;
 
     private bool doubleclicked = false;
 

@@ -23,7 +23,7 @@ public class legendaOssos : MonoBehaviour
 
     public float doubleclickTime = 1;
 
-    private float clickTime = (0 - 999);
+    private float clickTime = -999;
 
     private bool doubleclicked = false;
 
