@@ -72,29 +72,17 @@ public class botaoCirculacao : MonoBehaviour {
 				this.estados = GameObject.FindGameObjectsWithTag("venoso");
 				this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
 				this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
-				int venIndex = 0;
-				GameObject[] venObjects = this.estados;
-				int venCount = venObjects.Length;
-				while (venIndex < venCount)
+				foreach (GameObject obj in this.estados)
 				{
-				GameObject i = venObjects[venIndex]; venIndex++;
-				(i.GetComponent<Renderer>()).enabled = false;
+					obj.GetComponent<Renderer>().enabled = false;
 				}
-				int artIndex = 0;
-				GameObject[] artObjects = this.estados2;
-				int artCount = artObjects.Length;
-				while (artIndex < artCount)
+				foreach (GameObject obj in this.estados2)
 				{
-				GameObject i2 = artObjects[artIndex]; artIndex++;
-				(i2.GetComponent<Renderer>()).enabled = false;
+					obj.GetComponent<Renderer>().enabled = false;
 				}
-				int corIndex = 0;
-				GameObject[] corObjects = this.estados3;
-				int corCount = corObjects.Length;
-				while (corIndex < corCount)
+				foreach (GameObject obj in this.estados3)
 				{
-				GameObject i3 = corObjects[corIndex]; corIndex++;
-				(i3.GetComponent<Renderer>()).enabled = false;
+					obj.GetComponent<Renderer>().enabled = false;
 				}
 				// Colliders stay in whatever state they were in; only renderers are hidden.
 				this.btnCirculacao = 1;
@@ -127,32 +115,20 @@ public class botaoCirculacao : MonoBehaviour {
 					this.estados = GameObject.FindGameObjectsWithTag("venoso");
 					this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
 					this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
-					int venIndex = 0;
-					GameObject[] venObjects = this.estados;
-					int venCount = venObjects.Length;
-					while (venIndex < venCount)
+					foreach (GameObject obj in this.estados)
 					{
-						GameObject i4 = venObjects[venIndex]; venIndex++;
-						(i4.GetComponent<Renderer>()).material = this.xrayven;
-						(i4.GetComponent<Collider>()).enabled = false;
+						obj.GetComponent<Renderer>().material = this.xrayven;
+						obj.GetComponent<Collider>().enabled = false;
 					}
-					int artIndex = 0;
-					GameObject[] artObjects = this.estados2;
-					int artCount = artObjects.Length;
-					while (artIndex < artCount)
+					foreach (GameObject obj in this.estados2)
 					{
-						GameObject i5 = artObjects[artIndex]; artIndex++;
-						(i5.GetComponent<Renderer>()).material = this.xrayart;
-						(i5.GetComponent<Collider>()).enabled = false;
+						obj.GetComponent<Renderer>().material = this.xrayart;
+						obj.GetComponent<Collider>().enabled = false;
 					}
-					int corIndex = 0;
-					GameObject[] corObjects = this.estados3;
-					int corCount = corObjects.Length;
-					while (corIndex < corCount)
+					foreach (GameObject obj in this.estados3)
 					{
-						GameObject i6 = corObjects[corIndex]; corIndex++;
-						(i6.GetComponent<Renderer>()).material = this.xray;
-						(i6.GetComponent<Collider>()).enabled = false;
+						obj.GetComponent<Renderer>().material = this.xray;
+						obj.GetComponent<Collider>().enabled = false;
 					}
 					// Colliders are off in x-ray, so the x-rayed parts cannot be picked.
 					this.btnCirculacao = 0;
@@ -166,33 +142,21 @@ public class botaoCirculacao : MonoBehaviour {
 			this.estados = GameObject.FindGameObjectsWithTag("venoso");
 			this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
 			this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
-			int venIndex = 0;
-			GameObject[] venObjects = this.estados;
-			int venCount = venObjects.Length;
-			while (venIndex < venCount)
+			foreach (GameObject obj in this.estados)
 			{
-				GameObject i7 = venObjects[venIndex]; venIndex++;
-				(i7.GetComponent<Renderer>()).material = this.xrayven;
-				(i7.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Renderer>().material = this.xrayven;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			int artIndex = 0;
-			GameObject[] artObjects = this.estados2;
-			int artCount = artObjects.Length;
-			while (artIndex < artCount)
+			foreach (GameObject obj in this.estados2)
 			{
-				GameObject i8 = artObjects[artIndex]; artIndex++;
-				(i8.GetComponent<Renderer>()).material = this.xrayart;
-				(i8.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Renderer>().material = this.xrayart;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			int corIndex = 0;
-			GameObject[] corObjects = this.estados3;
-			int corCount = corObjects.Length;
-			while (corIndex < corCount)
+			foreach (GameObject obj in this.estados3)
 			{
 				// Heart objects get xrayart here, not xray as in the button path.
-				GameObject i9 = corObjects[corIndex]; corIndex++;
-				(i9.GetComponent<Renderer>()).material = this.xrayart;
-				(i9.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Renderer>().material = this.xrayart;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			// searchV2.target is dereferenced only when realtag matches one of the three tags.
 			if (searchV2.realtag == "venoso")
@@ -211,32 +175,20 @@ public class botaoCirculacao : MonoBehaviour {
 			this.estados = GameObject.FindGameObjectsWithTag("venoso");
 			this.estados2 = GameObject.FindGameObjectsWithTag("arterial");
 			this.estados3 = GameObject.FindGameObjectsWithTag("coracao");
-			int venIndex = 0;
-			GameObject[] venObjects = this.estados;
-			int venCount = venObjects.Length;
-			while (venIndex < venCount)
+			foreach (GameObject obj in this.estados)
 			{
-				GameObject i10 = venObjects[venIndex]; venIndex++;
-				(i10.GetComponent<Renderer>()).enabled = false;
-				(i10.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			int artIndex = 0;
-			GameObject[] artObjects = this.estados2;
-			int artCount = artObjects.Length;
-			while (artIndex < artCount)
+			foreach (GameObject obj in this.estados2)
 			{
-				GameObject i11 = artObjects[artIndex]; artIndex++;
-				(i11.GetComponent<Renderer>()).enabled = false;
-				(i11.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			int corIndex = 0;
-			GameObject[] corObjects = this.estados3;
-			int corCount = corObjects.Length;
-			while (corIndex < corCount)
+			foreach (GameObject obj in this.estados3)
 			{
-				GameObject i12 = corObjects[corIndex]; corIndex++;
-				(i12.GetComponent<Renderer>()).enabled = false;
-				(i12.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			botaoCirculacao.search = 0;
 			this.btnCirculacao = 1;
@@ -253,48 +205,32 @@ public class botaoCirculacao : MonoBehaviour {
 	public virtual IEnumerator circula ()
 	{
 		botaoCirculacao.aguarde = 1;
-		int corIndex = 0;
-		GameObject[] corObjects = this.estados3;
-		int corCount = corObjects.Length;
-		while (corIndex < corCount)
+		foreach (GameObject obj in this.estados3)
 		{
-			GameObject i = corObjects[corIndex]; corIndex++;
-			(i.GetComponent<Renderer>()).material = this.mat3;
-			(i.GetComponent<Collider>()).enabled = true;
-			(i.GetComponent<Renderer>()).enabled = true;
+			obj.GetComponent<Renderer>().material = this.mat3;
+			obj.GetComponent<Collider>().enabled = true;
+			obj.GetComponent<Renderer>().enabled = true;
 		}
 		yield return null;
-		int venIndex = 0;
-		GameObject[] venObjects = this.estados;
-		int venCount = venObjects.Length;
-		while (venIndex < venCount)
+		foreach (GameObject obj in this.estados)
 		{
-			GameObject i2 = venObjects[venIndex]; venIndex++;
-			(i2.GetComponent<Renderer>()).material = this.mat;
-			(i2.GetComponent<Collider>()).enabled = true;
-			(i2.GetComponent<Renderer>()).enabled = true;
+			obj.GetComponent<Renderer>().material = this.mat;
+			obj.GetComponent<Collider>().enabled = true;
+			obj.GetComponent<Renderer>().enabled = true;
 		}
 		yield return null;
-		int artIndex = 0;
-		GameObject[] artObjects = this.estados2;
-		int artCount = artObjects.Length;
-		while (artIndex < artCount)
+		foreach (GameObject obj in this.estados2)
 		{
-			GameObject i3 = artObjects[artIndex]; artIndex++;
-			(i3.GetComponent<Renderer>()).material = this.mat2;
-			(i3.GetComponent<Collider>()).enabled = true;
-			(i3.GetComponent<Renderer>()).enabled = true;
+			obj.GetComponent<Renderer>().material = this.mat2;
+			obj.GetComponent<Collider>().enabled = true;
+			obj.GetComponent<Renderer>().enabled = true;
 		}
 		yield return null;
-		int corFinalIndex = 0;
-		GameObject[] corFinalObjects = this.estados3;
-		int corFinalCount = corFinalObjects.Length;
-		while (corFinalIndex < corFinalCount)
+		foreach (GameObject obj in this.estados3)
 		{
-			GameObject i4 = corFinalObjects[corFinalIndex]; corFinalIndex++;
-			(i4.GetComponent<Renderer>()).material = this.mat3;
-			(i4.GetComponent<Collider>()).enabled = true;
-			(i4.GetComponent<Renderer>()).enabled = true;
+			obj.GetComponent<Renderer>().material = this.mat3;
+			obj.GetComponent<Collider>().enabled = true;
+			obj.GetComponent<Renderer>().enabled = true;
 		}
 		// Cleared only when the coroutine runs to the end.
 		botaoCirculacao.aguarde = 0;

@@ -44,13 +44,9 @@ public class botaoCorte : MonoBehaviour {
 		// turned off and the state resets to 0.
 		if (botaoPele.btnPele != 2 && botaoCorte.corte != 0)
 		{
-			int index = 0;
-			GameObject[] items = this.cortes;
-			int count = items.Length;
-			while (index < count)
+			foreach (GameObject obj in this.cortes)
 			{
-				GameObject i = items[index]; index++;
-				(i.GetComponent<Collider>()).enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			botaoCorte.corte = 0;
 		}
@@ -65,13 +61,9 @@ public class botaoCorte : MonoBehaviour {
 		this.cortes = GameObject.FindGameObjectsWithTag("cortebr");
 		if (idioma2 == "us")
 		this.cortes = GameObject.FindGameObjectsWithTag("corteus");
-		int index = 0;
-		GameObject[] items = this.cortes;
-		int count = items.Length;
-		while (index < count)
+		foreach (GameObject obj in this.cortes)
 		{
-			GameObject i2 = items[index]; index++;
-			(i2.GetComponent<Collider>()).enabled = false;
+			obj.GetComponent<Collider>().enabled = false;
 		}
 	}
 	
@@ -81,13 +73,9 @@ public class botaoCorte : MonoBehaviour {
 		this.cortes = GameObject.FindGameObjectsWithTag("cortebr");
 		if (idioma2 == "us")
 		this.cortes = GameObject.FindGameObjectsWithTag("corteus");
-		int index = 0;
-		GameObject[] items = this.cortes;
-		int count = items.Length;
-		while (index < count)
+		foreach (GameObject obj in this.cortes)
 		{
-			GameObject i3 = items[index]; index++;
-			(i3.GetComponent<Collider>()).enabled = true;
+			obj.GetComponent<Collider>().enabled = true;
 		}
 	}
 }

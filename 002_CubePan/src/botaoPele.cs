@@ -104,20 +104,17 @@ public class botaoPele : MonoBehaviour
 			// click changes btnPele before the next check, so a single click advances one step.
 			if (btnPele == 0 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), " : " + rotulo))
 			{
-				GameObject[] skinParts = estados;
-				foreach (GameObject gameObject in skinParts)
+				foreach (GameObject obj in estados)
 				{
-					gameObject.GetComponent<Renderer>().enabled = false;
+					obj.GetComponent<Renderer>().enabled = false;
 				}
-				GameObject[] tailParts = estados2;
-				foreach (GameObject gameObject2 in tailParts)
+				foreach (GameObject obj in estados2)
 				{
-					gameObject2.GetComponent<Renderer>().enabled = false;
+					obj.GetComponent<Renderer>().enabled = false;
 				}
-				GameObject[] hairParts = estados3;
-				foreach (GameObject gameObject3 in hairParts)
+				foreach (GameObject obj in estados3)
 				{
-					gameObject3.GetComponent<Renderer>().enabled = false;
+					obj.GetComponent<Renderer>().enabled = false;
 				}
 				btnPele = 1;
 			}
@@ -125,17 +122,15 @@ public class botaoPele : MonoBehaviour
 			// brings back the skin with the cut texture.
 			if (btnPele == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
 			{
-				GameObject[] tailParts = estados2;
-				foreach (GameObject gameObject4 in tailParts)
+				foreach (GameObject obj in estados2)
 				{
-					gameObject4.GetComponent<Renderer>().enabled = true;
-					gameObject4.GetComponent<Renderer>().material = mat2;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat2;
 				}
-				GameObject[] hairParts = estados3;
-				foreach (GameObject gameObject5 in hairParts)
+				foreach (GameObject obj in estados3)
 				{
-					gameObject5.GetComponent<Renderer>().enabled = true;
-					gameObject5.GetComponent<Renderer>().material = mat3;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat3;
 				}
 				cortecarne();
 				btnPele = 3;
@@ -144,53 +139,45 @@ public class botaoPele : MonoBehaviour
 			// longer take clicks.
 			if (btnPele == 3 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "::: " + rotulo))
 			{
-				GameObject[] skinParts = estados;
-				foreach (GameObject gameObject6 in skinParts)
+				foreach (GameObject obj in estados)
 				{
-					gameObject6.GetComponent<Renderer>().enabled = true;
-					gameObject6.GetComponent<Renderer>().material = mat;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat;
 				}
-				GameObject[] tailParts = estados2;
-				foreach (GameObject gameObject7 in tailParts)
+				foreach (GameObject obj in estados2)
 				{
-					gameObject7.GetComponent<Renderer>().enabled = true;
-					gameObject7.GetComponent<Renderer>().material = mat2;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat2;
 				}
-				GameObject[] hairParts = estados3;
-				foreach (GameObject gameObject8 in hairParts)
+				foreach (GameObject obj in estados3)
 				{
-					gameObject8.GetComponent<Renderer>().enabled = true;
-					gameObject8.GetComponent<Renderer>().material = mat3;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat3;
 				}
-				GameObject[] usCuts = cortesus;
-				foreach (GameObject gameObject9 in usCuts)
+				foreach (GameObject obj in cortesus)
 				{
-					gameObject9.GetComponent<Collider>().enabled = false;
+					obj.GetComponent<Collider>().enabled = false;
 				}
-				GameObject[] brCuts = cortesbr;
-				foreach (GameObject gameObject10 in brCuts)
+				foreach (GameObject obj in cortesbr)
 				{
-					gameObject10.GetComponent<Collider>().enabled = false;
+					obj.GetComponent<Collider>().enabled = false;
 				}
 				btnPele = 2;
 			}
 			// From full skin to x-ray only the material is swapped; the renderers stay on.
 			if (btnPele == 2 && GUI.Button(new Rect(10 * onScreenControl.dsx, 43 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), ":: " + rotulo))
 			{
-				GameObject[] skinParts = estados;
-				foreach (GameObject gameObject11 in skinParts)
+				foreach (GameObject obj in estados)
 				{
-					gameObject11.GetComponent<Renderer>().material = xray;
+					obj.GetComponent<Renderer>().material = xray;
 				}
-				GameObject[] tailParts = estados2;
-				foreach (GameObject gameObject12 in tailParts)
+				foreach (GameObject obj in estados2)
 				{
-					gameObject12.GetComponent<Renderer>().material = xray;
+					obj.GetComponent<Renderer>().material = xray;
 				}
-				GameObject[] hairParts = estados3;
-				foreach (GameObject gameObject13 in hairParts)
+				foreach (GameObject obj in estados3)
 				{
-					gameObject13.GetComponent<Renderer>().material = xray;
+					obj.GetComponent<Renderer>().material = xray;
 				}
 				btnPele = 0;
 			}
@@ -199,20 +186,17 @@ public class botaoPele : MonoBehaviour
 		// the x-ray state. It is reset to 0 so it runs only once.
 		if (search == 1)
 		{
-			GameObject[] skinParts = estados;
-			foreach (GameObject gameObject14 in skinParts)
+			foreach (GameObject obj in estados)
 			{
-				gameObject14.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Renderer>().material = xray;
 			}
-			GameObject[] tailParts = estados2;
-			foreach (GameObject gameObject15 in tailParts)
+			foreach (GameObject obj in estados2)
 			{
-				gameObject15.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Renderer>().material = xray;
 			}
-			GameObject[] hairParts = estados3;
-			foreach (GameObject gameObject16 in hairParts)
+			foreach (GameObject obj in estados3)
 			{
-				gameObject16.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Renderer>().material = xray;
 			}
 			btnPele = 0;
 			search = 0;
@@ -236,38 +220,33 @@ public class botaoPele : MonoBehaviour
 		cortesbr = GameObject.FindGameObjectsWithTag("cortebr");
 		if (idioma.cq == "br")
 		{
-			GameObject[] brCuts = cortesbr;
-			foreach (GameObject gameObject in brCuts)
+			foreach (GameObject obj in cortesbr)
 			{
-				gameObject.GetComponent<Collider>().enabled = true;
+				obj.GetComponent<Collider>().enabled = true;
 			}
-			GameObject[] usCuts = cortesus;
-			foreach (GameObject gameObject2 in usCuts)
+			foreach (GameObject obj in cortesus)
 			{
-				gameObject2.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			tex = texbr;
 		}
 		if (idioma.cq == "us")
 		{
-			GameObject[] usCuts = cortesus;
-			foreach (GameObject gameObject3 in usCuts)
+			foreach (GameObject obj in cortesus)
 			{
-				gameObject3.GetComponent<Collider>().enabled = true;
+				obj.GetComponent<Collider>().enabled = true;
 			}
-			GameObject[] brCuts = cortesbr;
-			foreach (GameObject gameObject4 in brCuts)
+			foreach (GameObject obj in cortesbr)
 			{
-				gameObject4.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			tex = texus;
 		}
-		GameObject[] skinParts = estados;
-		foreach (GameObject gameObject5 in skinParts)
+		foreach (GameObject obj in estados)
 		{
-			gameObject5.GetComponent<Renderer>().enabled = true;
-			gameObject5.GetComponent<Renderer>().material = mat;
-			gameObject5.GetComponent<Renderer>().material.mainTexture = tex;
+			obj.GetComponent<Renderer>().enabled = true;
+			obj.GetComponent<Renderer>().material = mat;
+			obj.GetComponent<Renderer>().material.mainTexture = tex;
 		}
 		print("corte");
 	}

@@ -96,30 +96,25 @@ public class botaoRespiratorio : MonoBehaviour
 				estados5 = GameObject.FindGameObjectsWithTag("diafragma");
 				if (GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), " : " + rotulo))
 				{
-					GameObject[] lungParts = estados;
-					foreach (GameObject gameObject in lungParts)
+					foreach (GameObject obj in estados)
 					{
-						gameObject.GetComponent<Renderer>().enabled = false;
+						obj.GetComponent<Renderer>().enabled = false;
 					}
-					GameObject[] tracheaParts = estados2;
-					foreach (GameObject gameObject2 in tracheaParts)
+					foreach (GameObject obj in estados2)
 					{
-						gameObject2.GetComponent<Renderer>().enabled = false;
+						obj.GetComponent<Renderer>().enabled = false;
 					}
-					GameObject[] larynxParts = estados3;
-					foreach (GameObject gameObject3 in larynxParts)
+					foreach (GameObject obj in estados3)
 					{
-						gameObject3.GetComponent<Renderer>().enabled = false;
+						obj.GetComponent<Renderer>().enabled = false;
 					}
-					GameObject[] larynx2Parts = estados4;
-					foreach (GameObject gameObject4 in larynx2Parts)
+					foreach (GameObject obj in estados4)
 					{
-						gameObject4.GetComponent<Renderer>().enabled = false;
+						obj.GetComponent<Renderer>().enabled = false;
 					}
-					GameObject[] diaphragmParts = estados5;
-					foreach (GameObject gameObject5 in diaphragmParts)
+					foreach (GameObject obj in estados5)
 					{
-						gameObject5.GetComponent<Renderer>().enabled = false;
+						obj.GetComponent<Renderer>().enabled = false;
 					}
 					myVariable = 1;
 				}
@@ -128,40 +123,35 @@ public class botaoRespiratorio : MonoBehaviour
 			// separate material for it.
 			if (myVariable == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
 			{
-				GameObject[] lungParts = estados;
-				foreach (GameObject gameObject6 in lungParts)
+				foreach (GameObject obj in estados)
 				{
-					gameObject6.GetComponent<Renderer>().enabled = true;
-					gameObject6.GetComponent<Renderer>().material = mat;
-					gameObject6.GetComponent<Collider>().enabled = true;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat;
+					obj.GetComponent<Collider>().enabled = true;
 				}
-				GameObject[] tracheaParts = estados2;
-				foreach (GameObject gameObject7 in tracheaParts)
+				foreach (GameObject obj in estados2)
 				{
-					gameObject7.GetComponent<Renderer>().enabled = true;
-					gameObject7.GetComponent<Renderer>().material = mat2;
-					gameObject7.GetComponent<Collider>().enabled = true;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat2;
+					obj.GetComponent<Collider>().enabled = true;
 				}
-				GameObject[] larynxParts = estados3;
-				foreach (GameObject gameObject8 in larynxParts)
+				foreach (GameObject obj in estados3)
 				{
-					gameObject8.GetComponent<Renderer>().enabled = true;
-					gameObject8.GetComponent<Renderer>().material = mat3;
-					gameObject8.GetComponent<Collider>().enabled = true;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat3;
+					obj.GetComponent<Collider>().enabled = true;
 				}
-				GameObject[] larynx2Parts = estados4;
-				foreach (GameObject gameObject9 in larynx2Parts)
+				foreach (GameObject obj in estados4)
 				{
-					gameObject9.GetComponent<Renderer>().enabled = true;
-					gameObject9.GetComponent<Renderer>().material = mat3;
-					gameObject9.GetComponent<Collider>().enabled = true;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat3;
+					obj.GetComponent<Collider>().enabled = true;
 				}
-				GameObject[] diaphragmParts = estados5;
-				foreach (GameObject gameObject10 in diaphragmParts)
+				foreach (GameObject obj in estados5)
 				{
-					gameObject10.GetComponent<Renderer>().enabled = true;
-					gameObject10.GetComponent<Renderer>().material = mat5;
-					gameObject10.GetComponent<Collider>().enabled = true;
+					obj.GetComponent<Renderer>().enabled = true;
+					obj.GetComponent<Renderer>().material = mat5;
+					obj.GetComponent<Collider>().enabled = true;
 				}
 				myVariable = 3;
 			}
@@ -175,23 +165,20 @@ public class botaoRespiratorio : MonoBehaviour
 				estados5 = GameObject.FindGameObjectsWithTag("diafragma");
 				if (GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), ":: " + rotulo))
 				{
-					GameObject[] larynxParts = estados3;
-					foreach (GameObject gameObject11 in larynxParts)
+					foreach (GameObject obj in estados3)
 					{
-						gameObject11.GetComponent<Renderer>().material = xray;
-						gameObject11.GetComponent<Collider>().enabled = false;
+						obj.GetComponent<Renderer>().material = xray;
+						obj.GetComponent<Collider>().enabled = false;
 					}
-					GameObject[] tracheaParts = estados2;
-					foreach (GameObject gameObject12 in tracheaParts)
+					foreach (GameObject obj in estados2)
 					{
-						gameObject12.GetComponent<Renderer>().material = xray;
-						gameObject12.GetComponent<Collider>().enabled = false;
+						obj.GetComponent<Renderer>().material = xray;
+						obj.GetComponent<Collider>().enabled = false;
 					}
-					GameObject[] diaphragmParts = estados5;
-					foreach (GameObject gameObject13 in diaphragmParts)
+					foreach (GameObject obj in estados5)
 					{
-						gameObject13.GetComponent<Renderer>().material = xray;
-						gameObject13.GetComponent<Collider>().enabled = false;
+						obj.GetComponent<Renderer>().material = xray;
+						obj.GetComponent<Collider>().enabled = false;
 					}
 					myVariable = 0;
 				}
@@ -218,17 +205,15 @@ public class botaoRespiratorio : MonoBehaviour
 					// they cannot be picked.
 					estados = GameObject.FindGameObjectsWithTag("pulmao");
 					estados4 = GameObject.FindGameObjectsWithTag("laringe2");
-					GameObject[] lungParts = estados;
-					foreach (GameObject gameObject14 in lungParts)
+					foreach (GameObject obj in estados)
 					{
-						gameObject14.GetComponent<Renderer>().material = xray;
-						gameObject14.GetComponent<Collider>().enabled = false;
+						obj.GetComponent<Renderer>().material = xray;
+						obj.GetComponent<Collider>().enabled = false;
 					}
-					GameObject[] larynx2Parts = estados4;
-					foreach (GameObject gameObject15 in larynx2Parts)
+					foreach (GameObject obj in estados4)
 					{
-						gameObject15.GetComponent<Renderer>().material = xray;
-						gameObject15.GetComponent<Collider>().enabled = false;
+						obj.GetComponent<Renderer>().material = xray;
+						obj.GetComponent<Collider>().enabled = false;
 					}
 					myVariable = 2;
 				}
@@ -243,35 +228,30 @@ public class botaoRespiratorio : MonoBehaviour
 			estados3 = GameObject.FindGameObjectsWithTag("laringe");
 			estados4 = GameObject.FindGameObjectsWithTag("laringe2");
 			estados5 = GameObject.FindGameObjectsWithTag("diafragma");
-			GameObject[] lungParts = estados;
-			foreach (GameObject gameObject16 in lungParts)
+			foreach (GameObject obj in estados)
 			{
-				gameObject16.GetComponent<Renderer>().material = xray;
-				gameObject16.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] tracheaParts = estados2;
-			foreach (GameObject gameObject17 in tracheaParts)
+			foreach (GameObject obj in estados2)
 			{
-				gameObject17.GetComponent<Renderer>().material = xray;
-				gameObject17.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] larynxParts = estados3;
-			foreach (GameObject gameObject18 in larynxParts)
+			foreach (GameObject obj in estados3)
 			{
-				gameObject18.GetComponent<Renderer>().material = xray;
-				gameObject18.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] larynx2Parts = estados4;
-			foreach (GameObject gameObject19 in larynx2Parts)
+			foreach (GameObject obj in estados4)
 			{
-				gameObject19.GetComponent<Renderer>().material = xray;
-				gameObject19.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] diaphragmParts = estados5;
-			foreach (GameObject gameObject20 in diaphragmParts)
+			foreach (GameObject obj in estados5)
 			{
-				gameObject20.GetComponent<Renderer>().material = xray;
-				gameObject20.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().material = xray;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			if (object.Equals(searchV2.realtag, "pulmao"))
 			{
@@ -306,35 +286,30 @@ public class botaoRespiratorio : MonoBehaviour
 			estados3 = GameObject.FindGameObjectsWithTag("laringe");
 			estados4 = GameObject.FindGameObjectsWithTag("laringe2");
 			estados5 = GameObject.FindGameObjectsWithTag("diafragma");
-			GameObject[] lungParts = estados;
-			foreach (GameObject gameObject21 in lungParts)
+			foreach (GameObject obj in estados)
 			{
-				gameObject21.GetComponent<Renderer>().enabled = false;
-				gameObject21.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] tracheaParts = estados2;
-			foreach (GameObject gameObject22 in tracheaParts)
+			foreach (GameObject obj in estados2)
 			{
-				gameObject22.GetComponent<Renderer>().enabled = false;
-				gameObject22.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] larynxParts = estados3;
-			foreach (GameObject gameObject23 in larynxParts)
+			foreach (GameObject obj in estados3)
 			{
-				gameObject23.GetComponent<Renderer>().enabled = false;
-				gameObject23.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] larynx2Parts = estados4;
-			foreach (GameObject gameObject24 in larynx2Parts)
+			foreach (GameObject obj in estados4)
 			{
-				gameObject24.GetComponent<Renderer>().enabled = false;
-				gameObject24.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
-			GameObject[] diaphragmParts = estados5;
-			foreach (GameObject gameObject25 in diaphragmParts)
+			foreach (GameObject obj in estados5)
 			{
-				gameObject25.GetComponent<Renderer>().enabled = false;
-				gameObject25.GetComponent<Collider>().enabled = false;
+				obj.GetComponent<Renderer>().enabled = false;
+				obj.GetComponent<Collider>().enabled = false;
 			}
 			search = 0;
 			myVariable = 1;

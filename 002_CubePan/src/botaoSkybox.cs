@@ -39,21 +39,13 @@ public class botaoSkybox : UnityEngine.MonoBehaviour
 				ButtonText = night2;
 				GetComponent<UnityEngine.Camera>().backgroundColor = new UnityEngine.Color(0.9f, 0.9f, 0.9f, 1);
 				@base.GetComponent<UnityEngine.Renderer>().enabled = true;
-				int index1 = 0;
-				UnityEngine.GameObject[] planes1 = planos01;
-				int count1 = planes1.Length;
-				while (index1 < count1)
+				foreach (UnityEngine.GameObject obj in planos01)
 				{
-					planes1[index1].GetComponent<UnityEngine.Renderer>().enabled = true;
-					index1++;
+					obj.GetComponent<UnityEngine.Renderer>().enabled = true;
 				}
-				int index2 = 0;
-				UnityEngine.GameObject[] planes2 = planos02;
-				int count2 = planes2.Length;
-				while (index2 < count2)
+				foreach (UnityEngine.GameObject obj in planos02)
 				{
-					planes2[index2].GetComponent<UnityEngine.Renderer>().enabled = true;
-					index2++;
+					obj.GetComponent<UnityEngine.Renderer>().enabled = true;
 				}
 				claro = 1;
 			}
@@ -71,21 +63,13 @@ public class botaoSkybox : UnityEngine.MonoBehaviour
 				ButtonText = night;
 				GetComponent<UnityEngine.Camera>().backgroundColor = new UnityEngine.Color(0.9f, 0.9f, 0.9f, 1);
 				@base.GetComponent<UnityEngine.Renderer>().enabled = true;
-				int index3 = 0;
-				UnityEngine.GameObject[] planes3 = planos01;
-				int count3 = planes3.Length;
-				while (index3 < count3)
+				foreach (UnityEngine.GameObject obj in planos01)
 				{
-					planes3[index3].GetComponent<UnityEngine.Renderer>().enabled = false;
-					index3++;
+					obj.GetComponent<UnityEngine.Renderer>().enabled = false;
 				}
-				int index4 = 0;
-				UnityEngine.GameObject[] planes4 = planos02;
-				int count4 = planes4.Length;
-				while (index4 < count4)
+				foreach (UnityEngine.GameObject obj in planos02)
 				{
-					planes4[index4].GetComponent<UnityEngine.Renderer>().enabled = false;
-					index4++;
+					obj.GetComponent<UnityEngine.Renderer>().enabled = false;
 				}
 				claro = 1;
 			}
