@@ -11,7 +11,7 @@ public class botaoGenitalUrinario : MonoBehaviour
     /// Display state for the button. 3 is fully shown, 2 is partly x-ray, 0 is fully x-ray and 1 is
     /// hidden. A click moves 3 to 2, 2 to 0, 0 to 1, and 1 back to 3.
     /// </summary>
-    int myVariable = 3;
+    int btnGenitalUrinario = 3;
     [System.NonSerialized]
     public static int search;
     public GameObject[] estados;
@@ -62,9 +62,9 @@ public class botaoGenitalUrinario : MonoBehaviour
         if (onScreenControl.showControls == 1)
         {
             // The states are tested in the order 0, 1, 3, 2 within one pass. A block that changes
-            // myVariable lets a later block draw its button in the same pass, but IMGUI reports a
+            // btnGenitalUrinario lets a later block draw its button in the same pass, but IMGUI reports a
             // click to only one button, so one click moves the state only one step.
-            if (myVariable == 0)
+            if (btnGenitalUrinario == 0)
             {
                 if (GUI.Button(new Rect(10 * onScreenControl.dsx, 459 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), " : " + rotulo))
                 {
@@ -103,7 +103,7 @@ public class botaoGenitalUrinario : MonoBehaviour
                     foreach (GameObject mObject in estados8)
                         mObject.GetComponent<Renderer>().enabled = false;
 
-                    myVariable = 1;
+                    btnGenitalUrinario = 1;
 
                 }
             }
@@ -111,7 +111,7 @@ public class botaoGenitalUrinario : MonoBehaviour
 
             // Restores every organ to the material kept for its group and turns its collider back
             // on, so it can be picked again.
-            if (myVariable == 1)
+            if (btnGenitalUrinario == 1)
             {
                 if (GUI.Button(new Rect(10 * onScreenControl.dsx, 459 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
                 {
@@ -171,12 +171,12 @@ public class botaoGenitalUrinario : MonoBehaviour
                         mObject.GetComponent<Collider>().enabled = true;
                     }
 
-                    myVariable = 3;
+                    btnGenitalUrinario = 3;
                 }
             }
 
             // There are no braces, so the inner if/else runs only when this button is clicked.
-            if (myVariable == 3)
+            if (btnGenitalUrinario == 3)
             {
                 if (GUI.Button(new Rect(10 * onScreenControl.dsx, 459 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "::: " + rotulo))
 
@@ -232,11 +232,11 @@ public class botaoGenitalUrinario : MonoBehaviour
                         }
 
 
-                        myVariable = 2;
+                        btnGenitalUrinario = 2;
                     }
             }
 
-            if (myVariable == 2)
+            if (btnGenitalUrinario == 2)
             {
                 if (GUI.Button(new Rect(10 * onScreenControl.dsx, 459 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), ":: " + rotulo))
                 {
@@ -289,7 +289,7 @@ public class botaoGenitalUrinario : MonoBehaviour
                     }
 
                     // After this step every organ is in x-ray, so the next click hides them all.
-                    myVariable = 0;
+                    btnGenitalUrinario = 0;
                 }
             }
         }
@@ -380,7 +380,7 @@ public class botaoGenitalUrinario : MonoBehaviour
             search = 0;
             // The state becomes 0, fully x-ray, to match the scene. The next click then hides
             // everything.
-            myVariable = 0;
+            btnGenitalUrinario = 0;
         }
 
         // A request to hide every organ here. Setting state 1 makes the next click show them
@@ -446,7 +446,7 @@ public class botaoGenitalUrinario : MonoBehaviour
 
 
             search = 0;
-            myVariable = 1;
+            btnGenitalUrinario = 1;
         }
 
     }

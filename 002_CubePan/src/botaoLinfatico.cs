@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Cycles the lymphatic system through solid, see-through and hidden states on one button;
-/// myVariable holds the state (2 see-through next, 0 hidden next, 1 solid next).
+/// btnLinfatico holds the state (2 see-through next, 0 hidden next, 1 solid next).
 /// </summary>
 [System.Serializable]
 public class botaoLinfatico : MonoBehaviour
@@ -11,7 +11,7 @@ public class botaoLinfatico : MonoBehaviour
 	/// <summary>
 	/// Starts at 2 so the first press turns the parts see-through, which assumes they begin solid.
 	/// </summary>
-	private int myVariable = 2;
+	private int btnLinfatico = 2;
 
 	[System.NonSerialized]
 	public static int search;
@@ -71,9 +71,9 @@ public class botaoLinfatico : MonoBehaviour
 		}
 		if( onScreenControl.showControls == 1 )
 		{
-			// The three state checks are not else-linked, so a press that changes myVariable can
+			// The three state checks are not else-linked, so a press that changes btnLinfatico can
 			// draw the next state's button in the same OnGUI pass.
-			if( myVariable == 0 )
+			if( btnLinfatico == 0 )
 			{
 				if( GUI.Button( new Rect( 10 * onScreenControl.dsx, 518 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy ), " : " + rotulo ) )
 				{
@@ -94,10 +94,10 @@ public class botaoLinfatico : MonoBehaviour
 					{
 						estados3[z].GetComponent<Renderer>().enabled = false;
 					}
-					myVariable = 1;
+					btnLinfatico = 1;
 				}
 			}
-			if( myVariable == 1 )
+			if( btnLinfatico == 1 )
 			{
 				if( GUI.Button( new Rect( 10 * onScreenControl.dsx, 518 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy ), "   " + rotulo ) )
 				{
@@ -120,10 +120,10 @@ public class botaoLinfatico : MonoBehaviour
 						estados2[y].GetComponent<Renderer>().enabled = true;
 						estados2[y].GetComponent<Renderer>().material = mat2;
 					}
-					myVariable = 2;
+					btnLinfatico = 2;
 				}
 			}
-			if( myVariable == 2 )
+			if( btnLinfatico == 2 )
 			{
 				if( GUI.Button( new Rect( 10 * onScreenControl.dsx, 518 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy ), ":: " + rotulo ) )
 				{
@@ -163,7 +163,7 @@ public class botaoLinfatico : MonoBehaviour
 						{
 							estados2[y].GetComponent<Renderer>().material = xray;
 						}
-						myVariable = 0;
+						btnLinfatico = 0;
 					}
 				}
 			}
@@ -204,7 +204,7 @@ public class botaoLinfatico : MonoBehaviour
 			botaoLinfatico.search = 0;
 			// Leaves the button at the hidden-next state, matching the see-through state the
 			// search just set.
-			myVariable = 0;
+			btnLinfatico = 0;
 		}
 		if( botaoLinfatico.search == 2 )
 		{
@@ -227,7 +227,7 @@ public class botaoLinfatico : MonoBehaviour
 			}
 			botaoLinfatico.search = 0;
 			// Hidden now, so the next press restores the solid state.
-			myVariable = 1;
+			btnLinfatico = 1;
 		}
 	}
 }

@@ -8,7 +8,7 @@ public class botaoRespiratorio : MonoBehaviour
 	/// State: 3 full, 2 partial x-ray, 0 all x-ray, 1 hidden. It starts at 3 and cycles 3 -&gt; 2
 	/// -&gt; 0 -&gt; 1 -&gt; 3.
 	/// </summary>
-	private int myVariable = 3;
+	private int btnRespiratorio = 3;
 
 	[NonSerialized]
 	public static int search;
@@ -87,7 +87,7 @@ public class botaoRespiratorio : MonoBehaviour
 		{
 			// The tag lookups are run again on every frame in this state, not only on click, so
 			// the arrays always match the objects currently in the scene.
-			if (myVariable == 0)
+			if (btnRespiratorio == 0)
 			{
 				estados = GameObject.FindGameObjectsWithTag("pulmao");
 				estados2 = GameObject.FindGameObjectsWithTag("traqueia");
@@ -116,12 +116,12 @@ public class botaoRespiratorio : MonoBehaviour
 					{
 						obj.GetComponent<Renderer>().enabled = false;
 					}
-					myVariable = 1;
+					btnRespiratorio = 1;
 				}
 			}
 			// Restores all five groups. Laringe2 shares mat3 with laringe because Main captures no
 			// separate material for it.
-			if (myVariable == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
+			if (btnRespiratorio == 1 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "   " + rotulo))
 			{
 				foreach (GameObject obj in estados)
 				{
@@ -153,11 +153,11 @@ public class botaoRespiratorio : MonoBehaviour
 					obj.GetComponent<Renderer>().material = mat5;
 					obj.GetComponent<Collider>().enabled = true;
 				}
-				myVariable = 3;
+				btnRespiratorio = 3;
 			}
 			// In state 2 lungs and laringe2 are already x-ray. This step x-rays the rest, which
 			// gives full x-ray.
-			if (myVariable == 2)
+			if (btnRespiratorio == 2)
 			{
 				estados = GameObject.FindGameObjectsWithTag("pulmao");
 				estados2 = GameObject.FindGameObjectsWithTag("traqueia");
@@ -180,13 +180,13 @@ public class botaoRespiratorio : MonoBehaviour
 						obj.GetComponent<Renderer>().material = xray;
 						obj.GetComponent<Collider>().enabled = false;
 					}
-					myVariable = 0;
+					btnRespiratorio = 0;
 				}
 			}
 			// When the skin is in full state (btnPele 2), this step does not go to x-ray itself.
-			// It sends search requests to the skin and the other systems and leaves myVariable at
+			// It sends search requests to the skin and the other systems and leaves btnRespiratorio at
 			// 3.
-			if (myVariable == 3 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "::: " + rotulo))
+			if (btnRespiratorio == 3 && GUI.Button(new Rect(10 * onScreenControl.dsx, 220 * onScreenControl.dsy, 110 * onScreenControl.dsx, 50 * onScreenControl.dsy), "::: " + rotulo))
 			{
 				if (botaoPele.btnPele == 2)
 				{
@@ -215,7 +215,7 @@ public class botaoRespiratorio : MonoBehaviour
 						obj.GetComponent<Renderer>().material = xray;
 						obj.GetComponent<Collider>().enabled = false;
 					}
-					myVariable = 2;
+					btnRespiratorio = 2;
 				}
 			}
 		}
@@ -275,7 +275,7 @@ public class botaoRespiratorio : MonoBehaviour
 			}
 			// The request is cleared so it is handled once, and the state matches the x-ray look.
 			search = 0;
-			myVariable = 0;
+			btnRespiratorio = 0;
 		}
 		// Hide request: hides and turns off the colliders of every group, then sets state 1 so the
 		// next click restores them.
@@ -312,7 +312,7 @@ public class botaoRespiratorio : MonoBehaviour
 				obj.GetComponent<Collider>().enabled = false;
 			}
 			search = 0;
-			myVariable = 1;
+			btnRespiratorio = 1;
 		}
 	}
 
