@@ -13,9 +13,7 @@ public class BoneLevelButton : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		var title = "ossos";
-		var value /* Rect */ = new Rect(10, 60, 110, 50);
-		if (GUI.Button(value, title))
+		if (GUI.Button(new Rect(10, 60, 110, 50), "ossos"))
 		{
 			Application.LoadLevel("pe-ossos-v2");
 		}

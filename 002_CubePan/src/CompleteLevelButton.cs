@@ -13,9 +13,7 @@ public class CompleteLevelButton : MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		var title = "completo";
-		var value /* Rect */ = new Rect(10, 110, 110, 50);
-		if (GUI.Button(value, title))
+		if (GUI.Button(new Rect(10, 110, 110, 50), "completo"))
 		{
 			Application.LoadLevel("pe-completo-v2");
 		}

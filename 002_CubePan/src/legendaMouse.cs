@@ -8,9 +8,8 @@ public class legendaMouse : MonoBehaviour
         // The text and its position are overwritten every frame, so the text set in Main shows
         // only until the first Update.
         this.GetComponent<GUIText>().text = "nada2";
-        var mousePos2 = Input.mousePosition;
         // The caption follows the mouse in screen pixels.
-        this.GetComponent<GUIText>().pixelOffset = mousePos2;
+        this.GetComponent<GUIText>().pixelOffset = Input.mousePosition;
     }
 
     void Awake () { Main (); }
