@@ -3,7 +3,7 @@ using System.Globalization;
 using UnityEngine;
 
 /// <summary>
-/// The demo scenes of part 1, D1 to D14, one per component, named after it, with the component's
+/// The demo scenes of part 1, one per component, named after it, with the component's
 /// inspector values. The tables, pictures, clips and prefabs are the ones in Assets/Resources.
 /// Commands: "velocity SPEED SLIP" sets the car's velocity in km/h, forward and sideways (the
 /// engine's part, as no script drives the car); "audio" lists the audio sources; "queues" lists
@@ -83,7 +83,7 @@ public static partial class Scenes
 		};
 	}
 
-	/// <summary>D13: the car Car_1 with its Rigidbody, the Skidmarks reading and the engine audio.</summary>
+	/// <summary>The car Car_1 with its Rigidbody, the Skidmarks reading and the engine audio.</summary>
 	static void Car()
 	{
 		var car = new GameObject("Car_1") { tag = "Car_1" };
@@ -95,7 +95,7 @@ public static partial class Scenes
 		c.shiftGearKilometresPerHour = 20; c.maxAccelerationPitchChange = 2; c.skidmarkMaxVolume = 0.5f;
 	}
 
-	/// <summary>D14: Water sets its own material's queue; Glass, with no renderer, sets its two children's.</summary>
+	/// <summary>Water sets its own material's queue; Glass, with no renderer, sets its two children's.</summary>
 	static void RenderQueues()
 	{
 		var water = new GameObject("Water");
