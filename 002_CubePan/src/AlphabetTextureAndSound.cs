@@ -127,8 +127,7 @@ public class AlphabetTextureAndSound : MonoBehaviour
     public void OnGUI()
     {
         // The interface appears only after both download flags are true.
-        var areAllDownloadsComplete = true;
-        if(this.finishedTextureDownload == areAllDownloadsComplete && this.finishedAudioClipDownload == areAllDownloadsComplete)
+        if(this.finishedTextureDownload && this.finishedAudioClipDownload)
         {
             if(GUI.Button(nextButtonRect,"Next"))
             {
